@@ -1,0 +1,112 @@
+using System;
+using System.Reactive;
+using System.Reactive.Linq;
+using System.Timers;
+using DevExpress.XtraBars;
+using uSpotted.Events;
+
+namespace uSpotted.Plugins.AutoUpdateSpotCollection
+{
+    internal class SpotCollectionUpdater
+    {
+        private Host Host;
+        private readonly uSpotted.Events.EventPublisher EventPublisher;
+
+        private readonly BarStaticItem NextUpdateCounterControl;
+
+        static Timer aTimer = new Timer();
+        static DateTime nextUpdateTime = DateTime.Now;
+
+
+
+        public SpotCollectionUpdater(Host host, EventPublisher eventPublisher)
+        {
+            Host = host;
+            EventPublisher = eventPublisher;
+            
+            NextUpdateCounterControl = new BarStaticItem();
+            NextUpdateCounterControl.Hint = "Spot-Collection-Updater";
+            NextUpdateCounterControl.Caption = "00:00:00";
+            NextUpdateCounterControl.Alignment = BarItemLinkAlignment.Right ;
+            NextUpdateCounterControl.ItemClick += RunUpdateOnRequest;
+
+            Host.Add_UserControl(NextUpdateCounterControl);
+   
+        }
+        /// <summary>
+        /// Toggles auto-refresh and saves the choice, so the next start begins in the same state.
+        /// </summary>
+        private void RunUpdateOnRequest(object sender, ItemClickEventArgs e)
+        {
+            // The timer's running state doubles as the on/off flag.
+            var isAutoUpdateActionActiv = !aTimer.Enabled;
+            
+            aTimer.Enabled = isAutoUpdateActionActiv;
+
+
+                if (isAutoUpdateActionActiv)
+                    nextUpdateTime = DateTime.Now;
+                else
+                {
+                    NextUpdateCounterControl.Caption = "SCU";
+                }
+
+            Properties.Settings.Default.RunAutoUpdater = isAutoUpdateActionActiv;
+            Properties.Settings.Default.Save();
+        }
+
+
+        public void Run()
+        {
+            // Any refresh published elsewhere restarts the full countdown.
+            EventPublisher.GetEvent<OnSpotCollectionUpdatedEvent>().Select(se => se.LastUpdateTime).Subscribe(lastUpdateTime =>
+                                                                                                                  {
+                                                                                                                      OnSpotCollectionUpdate();
+                                                                                                                  });
+
+            SetNextUpdateTime();
+
+            aTimer.Elapsed += OnTimedEvent;
+            // Ticking faster than once a second keeps the seconds display from skipping.
+            aTimer.Interval = 900;
+            // The initial state comes from the saved setting.
+            aTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
+        }
+
+        private static void SetNextUpdateTime()
+        {
+            // The interval is in minutes: 15 gives a target 15:00 ahead, shown as 00:15:00.
+            nextUpdateTime = DateTime.Now.AddMinutes(Properties.Settings.Default.AutoUpdateInterval);
+        }
+
+        private void OnTimedEvent(object source, ElapsedEventArgs e)
+        {
+            var timeSpan = nextUpdateTime.Subtract(DateTime.Now);
+            // Only hours, minutes and seconds are shown; whole days are dropped.
+            NextUpdateCounterControl.Caption = String.Format("{0:D2}:{1:D2}:{2:D2}", timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+
+            if (timeSpan.TotalSeconds > 0)
+                return;
+
+            // Stopped during the refresh so later ticks cannot start another one.
+            aTimer.Enabled = false;
+
+            try
+            {
+                // A failed refresh is swallowed, so the countdown still restarts.
+                Host.Update_SpotCollection();
+            }catch {}
+
+            SetNextUpdateTime();
+            aTimer.Enabled = true;
+
+        }
+
+        public static void OnSpotCollectionUpdate()
+        {
+            SetNextUpdateTime();
+
+        }
+
+    }
+}
