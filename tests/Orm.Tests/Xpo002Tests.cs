@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.DB.Helpers;
+using DevExpress.Xpo.Metadata;
+using PersistenceModels;
+using Xunit;
+
+public class Xpo002Tests {
+    [Fact]
+    public void ClassInfoStubIsBuiltOnceAndResolvesBackByName() {
+        XPDictionary dictionary = new ReflectionDictionary();
+        XPClassInfo ci = dictionary.QueryClassInfo(typeof(TestSpot));
+        XPClassInfoStubCache cache = new XPClassInfoStubCache(dictionary);
+        XPClassInfoStub stub = cache.GetStub(ci);
+        Assert.Same(stub, cache.GetStub(ci));
+        Assert.Same(ci, cache.GetClassInfo(stub));
+        Assert.Equal(new[] { "MessageID", "Starred", "IsRead", "Timestamp", "FileSize" }, stub.Members.OrderBy(m => m.Value).Select(m => m.Key));
+        Assert.Equal("MessageID", stub.KeyFieldName);
+        Assert.Null(new XPObjectStub(stub).OptimisticLockField);
+        Assert.Throws<InvalidOperationException>(() => cache.GetClassInfo(new XPClassInfoStub("No.Such.Class")));
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void DictionaryIndexKeepsAllNullKeysApartFromValues(bool unique) {
+        InMemoryColumn a = new InMemoryColumn("A", typeof(string), true), b = new InMemoryColumn("B", typeof(int), true);
+        InMemoryTable table = new InMemoryTable("T", a, b);
+        InMemoryDictionaryIndex index = new InMemoryDictionaryIndex(table, new[] { b, a }, unique);
+        InMemoryRow row = new InMemoryRow("x", 1), nulls = new InMemoryRow(null, null);
+        index.AddRow(row);
+        index.AddRow(nulls);
+        index.AddRow(nulls);
+        InMemoryRow again = new InMemoryRow(null, null), equal = new InMemoryRow("x", 1);
+        if (unique) {
+            Assert.Throws<InMemoryConstraintException>(() => index.AddRow(again));
+            Assert.Throws<InMemoryConstraintException>(() => index.AddRow(equal));
+        } else {
+            index.AddRow(again);
+            index.AddRow(equal);
+        }
+        Assert.Equal(unique ? 1 : 2, index.Find(new object[] { null, null }, false).Length);
+        row.State = InMemoryItemState.Deleted;
+        Assert.Equal(unique ? 0 : 1, index.Wrapper.Find(new object[] { "x", 1 }, false).Length);
+        index.RemoveRow(nulls);
+        Assert.Equal(unique ? 0 : 1, index.Find(new object[] { null, null }, true).Length);
+    }
+
+    [Fact]
+    public void TableSearchEvaluatesColumnsOfLiveRows() {
+        InMemoryTable table = new InMemoryTable("T", new InMemoryColumn("A", typeof(string), true), new InMemoryColumn("B", typeof(int), true));
+        foreach (object[] values in new[] { new object[] { "x", 1 }, new object[] { "y", 2 }, new object[] { "z", 1 } }) table.Rows.Add(new InMemoryRow(values));
+        table.Rows[2].State = InMemoryItemState.Deleted;
+        CriteriaOperator criteria = new BinaryOperator(new QueryOperand("B", "N0"), new OperandValue(1));
+        InMemoryComplexSet found = new InMemoryDataElectorTableSearch("N0", table, criteria).Process(new InMemoryDataElectorContextDescriptor());
+        Assert.Equal(new object[] { "x" }, found.Select(r => r[0][0]));
+    }
+}
