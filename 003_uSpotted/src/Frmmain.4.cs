@@ -17,20 +17,8 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
-using Sellevel.Nntp;
+using SELLEVEL.Nntp;
 using uSpotted.Properties;
-using uSpotted_BL;
-using uSpotted_BL.States;
-using uSpotted_BL.Tasks.AddSpot;
-using uSpotted_BL.Tasks.DownloadNewsgroups;
-using uSpotted_BL.Tasks.DownloadOverview;
-using uSpotted_BL.Tasks.DownloadPurge;
-using uSpotted_BL.Tasks.DownloadSpots;
-using uSpotted_BL.Tasks.RemoveSpots;
-using uSpotted_BL.Tasks.RemoveSpotsOlderThen;
-using uSpotted_BL.Tasks.SaveSpot;
-using uSpotted_BL.Tasks.ServerConnect;
-using uSpotted_BL.Tasks.SetMarkers;
 
 #endregion
 

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using uSpotted.Controllers;
-using uSpotted.Controllers.IconControllers;
-using uSpotted.Controllers.PreviewPanel;
-using uSpotted.Controllers.SearchBarController;
 
 namespace uSpotted
 {

@@ -299,8 +299,8 @@ namespace uSpotted
 
         private void MoveNode(DevExpress.XtraTreeList.Nodes.TreeListNode sourceRow, DevExpress.XtraTreeList.Nodes.TreeListNode targetRow)
         {
-            if (sourceRow == targetRow || Int32.Parse((sourceRow.GetValue("Order")).ToString()) ==
-                Int32.Parse((targetRow.GetValue("Order")).ToString() + 1))
+            if (sourceRow == targetRow || targetRow == null || Int32.Parse((sourceRow.GetValue("Order")).ToString()) + 1 ==
+                Int32.Parse((targetRow.GetValue("Order")).ToString()))
                 return;
 
             DevExpress.XtraTreeList.TreeList tl = targetRow.TreeList;

@@ -29,15 +29,6 @@ namespace uSpotted {
         }
 
         #endregion
-
-        /// <summary>
-        /// Opened with the default program, opened with a chosen program, or saved elsewhere.
-        /// </summary>
-        private enum DownloadType {
-            OpenDefault,
-            OpenAs,
-            SaveAs,
-        }
     }
 
     #endregion

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -39,7 +40,7 @@ namespace uSpotted
         } 
         #endregion
         
-        private int _prevPercentage = 0;
+        private int _prevPercentage = -1;
         private int SessionRowChanges = 0;
 
         private DevExpress.XtraTreeList.Nodes.TreeListNode SavedFocused;
@@ -242,10 +243,12 @@ namespace uSpotted
             _prevPercentage = (int)percentage;
 
             // At 100 or above the value drops to 0, which hides the bar and sets the caption to
-            // "Ready".
+            // "Ready"; the next timer tick shows the bar again with "Ready".
             double value = (percentage < 100) ? (double)percentage : 0;
             string caption = (percentage < 100) ? message : "Ready";            
             DevExpress.XtraBars.BarItemVisibility visible = (value > 0) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+            ms_sStatus = caption;
+            ms_percentage = value;
             
             this.Invoke((MethodInvoker)(() =>
             {
@@ -583,6 +586,7 @@ namespace uSpotted
             }
             catch (Exception)
             {
+                this.reportProgress(100);
                 XtraMessageBox.Show("Sorry, kon de nzb niet downloaden");
             }
         }

@@ -8,6 +8,10 @@ namespace uSpotted
 {
     public partial class frmServers : XtraForm
     {
+        private NntpServer headerServer;
+        private NntpServer downloadServer;
+        private NntpServer uploadServer;
+
         /// <summary>
         /// Each server box starts from the saved settings; a null setting (nothing saved yet)
         /// leaves that box's fields as the designer set them.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
-using uSpotted.NNTP;
 using uSpotted.Plugins;
 using NNTP.SpotCategories;
 using SELLEVEL;
@@ -267,8 +266,8 @@ namespace uSpotted.Controllers {
 		/// marker so the consumer thread ends.
 		/// </summary>
 		public void HeaderJob() {
+			int LastMessageID = 0;
 			try {
-				int LastMessageID = 0;
 				using (SQLiteConnection conn = new SQLiteConnection(Database.ConnectionString)) {
 					using (SQLiteCommand cmd = conn.CreateCommand()) {
 						conn.Open();
@@ -288,7 +287,7 @@ namespace uSpotted.Controllers {
 
 					client.Connect(Properties.Settings.Default.headerServer);
 					// Fills _Low and _High with the group's current article range.
-					client.SelectGroup(Properties.Settings.Default.spotGroup, ref _Low, ref _High);
+					client.SelectGroup(Properties.Settings.Default.spotGroup, out _Low, out _High);
 
 					if (OnHeadersDownloadStarted != null) {
 						OnHeadersDownloadStarted(_Low, _High);
@@ -305,6 +304,8 @@ namespace uSpotted.Controllers {
 
 			}
 			catch (Exception ex) {
+				// The stored ID is kept, so the failed range is fetched again next run.
+				_High = LastMessageID;
 				// op de consumer vertellen te stoppen
 				SpotWorker.ProducerJob(new Spot { ID = 0, Title = "KillConsumerJob" });
 

@@ -1,0 +1,9 @@
+namespace uSpotted.Plugins
+{
+    /// <summary>
+    /// Plug-in configuration; declared by Host and Bootstrapper, carries nothing yet.
+    /// </summary>
+    public class Config
+    {
+    }
+}
