@@ -3,3 +3,4 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 "$here/nntp/setup.sh"
+"$here/feed/serve.sh"

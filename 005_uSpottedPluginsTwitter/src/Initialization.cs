@@ -21,7 +21,8 @@ namespace uSpotted.Plugins.Twitter
 
         public void InitializePlugin()
         {
-            Thread newThread = new Thread(CheckForUpdate);
+            // An unreachable or malformed feed only skips the check; uncaught here it would end the program.
+            Thread newThread = new Thread(() => { try { CheckForUpdate(); } catch { } });
             newThread.Start();
         }
 

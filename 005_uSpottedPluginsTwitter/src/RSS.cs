@@ -14,7 +14,7 @@ namespace uSpotted.Plugins.Twitter
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore };
             XDocument xmldoc;
             // The whole feed is loaded and the reader closed before the query runs.
-            using (XmlReader reader = XmlReader.Create("http://twitter.com/statuses/user_timeline/" + TwitterID + ".rss", settings))
+            using (XmlReader reader = XmlReader.Create(string.Format(Properties.Settings.Default.FeedUrl, TwitterID), settings))
             {
                 xmldoc = XDocument.Load(reader);
             }

@@ -25,5 +25,14 @@ namespace uSpotted.Plugins.Twitter.Properties {
                 this["DoNotNoticeVersion"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://twitter.com/statuses/user_timeline/{0}.rss")]
+        public string FeedUrl {
+            get {
+                return ((string)(this["FeedUrl"]));
+            }
+        }
     }
 }
