@@ -20,6 +20,9 @@ namespace uSpotted
             Application.SetCompatibleTextRenderingDefault(false);
             // Bootstrapper looks for the relative folder "Plugins".
             Directory.SetCurrentDirectory(Application.StartupPath);
+            // Mono binds the WinForms dispatcher to the thread of the first window (the splash
+            // thread, which ends): give this thread its context first, so async callbacks arrive.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
             SplashScreen.SplashScreen.ShowSplashScreen();
 

@@ -66,6 +66,7 @@ namespace uSpotted
             // 
             // timerUnitOfWorkSaver
             // 
+            this.timerUnitOfWorkSaver.Enabled = true;
             this.timerUnitOfWorkSaver.Interval = 60000;
             this.timerUnitOfWorkSaver.Tick += new System.EventHandler(this.timerUnitOfWorkSaver_Tick);
             // 

@@ -335,9 +335,8 @@ namespace uSpotted
                     browser.SetImg(spotXML.SelectSingleNode("Spotnet/Posting/Image").InnerText);
 
                     var catz = Categories.GetInstance();
-                    // The posting's category number is one higher than the index GetCatDescription
-                    // takes.
-                    browser.AddProperty("Categorie", catz.GetCatDescription(int.Parse(spotXML.SelectSingleNode("Spotnet/Posting/Category").ChildNodes[0].InnerText) - 1));
+                    // The posting's category number (1-4) is the key GetCatDescription takes.
+                    browser.AddProperty("Categorie", catz.GetCatDescription(int.Parse(spotXML.SelectSingleNode("Spotnet/Posting/Category").ChildNodes[0].InnerText)));
 
                     XmlNodeList subNodes = spotXML.SelectNodes("Spotnet/Posting/Category/Sub");
                     foreach (XmlNode node in subNodes)
@@ -437,9 +436,9 @@ namespace uSpotted
                 {
                 // "[br]" markers in the description become line breaks.
                 this.txtSpotPreview.Text = xmlDoc.SelectSingleNode("Spotnet/Posting/Description").InnerText.Replace("[br]", "\r\n");
-                // The fetched posting is stored on the selected tab page. DownloadNZB reads the
+                // The fetched posting is stored on the overview tab page. DownloadNZB reads the
                 // XML from there, so a download from the overview uses the last previewed posting.
-                this.xtraTabControl1.SelectedTabPage.Tag = xmlDoc;
+                this.xtraTabPage1.Tag = xmlDoc;
                 }));
             }
             catch (Exception e)

@@ -9,7 +9,7 @@ export DEBIAN_FRONTEND=noninteractive
 configure() { # prints "changed" when it edits a file
   local before after
   before=$(cat /etc/news/inn.conf /etc/news/incoming.conf | md5sum)
-  for kv in domain:uspotted.test pathhost:uspotted.test server:127.0.0.1 bindaddress:127.0.0.1 artcutoff:0; do
+  for kv in domain:uspotted.test pathhost:uspotted.test server:127.0.0.1 bindaddress:127.0.0.1 artcutoff:0 nnrpdloadlimit:0 doinnwatch:false; do
     sed -i "/^#\?${kv%%:*}:/d" /etc/news/inn.conf
     echo "${kv%%:*}: ${kv#*:}" >> /etc/news/inn.conf
   done
