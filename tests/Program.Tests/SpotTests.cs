@@ -60,18 +60,37 @@ namespace Program.Tests
             Assert.Throws<InvalidOperationException>(() => cats.GetTagDescription(3, 'c', 0));
         }
 
-        /// <summary>Needs the inn2 stand-in with the sample spots (stubs/start-servers.sh).</summary>
+        /// <summary>
+        /// Needs the inn2 stand-in with the sample spots (stubs/start-servers.sh). Runs in its own
+        /// app domain: its own database, and no frmMain left by other tests handling the events.
+        /// </summary>
         [Fact]
         public void P5_SyncWritesNewSpotsAndTheHighMark()
         {
-            StartTests.Start();
-            Settings.Default.spotGroup = "free.pt";
-            Sql("UPDATE Settings SET Value = '2' WHERE Key = 'LastMessageID'");
-            string error = null;
-            Host.OnExceptionRaisedDelegate onError = (caption, message) => error = caption + " " + message;
-            Host.OnExceptionRaised += onError;
+            AppDomain domain = AppDomain.CreateDomain("sync", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
+                domain.DoCallBack(SyncTwice);
+                string failure = (string)domain.GetData("failure");
+                Assert.True(failure == null, failure);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void SyncTwice()
+        {
+            // Assert's exceptions cannot cross app domains: the failure is handed back as text.
+            try
+            {
+                StartTests.Start();
+                Settings.Default.spotGroup = "free.pt";
+                Sql("UPDATE Settings SET Value = '2' WHERE Key = 'LastMessageID'");
+                string error = null;
+                Host.OnExceptionRaised += (caption, message) => error = caption + " " + message;
+
                 // No server set: the alert is raised and LastMessageID kept.
                 Settings.Default.headerServer = null;
                 Sync();
@@ -94,11 +113,9 @@ namespace Program.Tests
                     Sql("SELECT Category || '|' || SubCategory || '|' || Genre || '|' || TagCodes || '|' || FileSize || '|' || Tag || '|' || IsRead FROM Spots_v2 WHERE MessageID = 'spot4@uspotted.test'"));
                 Assert.Equal(0L, Sql("SELECT COUNT(*) FROM Spots_v2 WHERE MessageID IN ('spot2@uspotted.test', 'nospot@uspotted.test')"));
             }
-            finally
+            catch (Exception ex)
             {
-                Host.OnExceptionRaised -= onError;
-                // The database is shared with the other tests: leave it as the seed has it.
-                Sql("UPDATE Settings SET Value = '0' WHERE Key = 'LastMessageID'; DELETE FROM Spots_v2 WHERE MessageID LIKE '%@uspotted.test'");
+                AppDomain.CurrentDomain.SetData("failure", ex.ToString());
             }
         }
 
