@@ -1,0 +1,144 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using SELLEVEL.Nntp;
+using uSpotted;
+using uSpotted.Installer;
+using uSpotted.Properties;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>P9 and P12 on frmMain; P9 needs the inn2 stand-in with the sample spots and segments (stubs/start-servers.sh).</summary>
+    public class NzbFilterTests
+    {
+        private readonly frmMain form;
+        private readonly GridView view;
+        private readonly TreeList tree;
+
+        public NzbFilterTests()
+        {
+            // The shared main window on its own UI thread, as Program.Main runs it (StartTests.MainForm).
+            form = (frmMain)typeof(StartTests).GetMethod("MainForm", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            view = Get<GridView>("gridView1");
+            tree = Get<TreeList>("treeList1");
+        }
+
+        private T Get<T>(string field) where T : class =>
+            typeof(frmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) as T;
+
+        private object Call(string method, params object[] args) =>
+            typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+
+        private void Ui(Action work) => form.Invoke(work);
+
+        private static object Sql(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(Database.ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static string Sample([CallerFilePath] string here = "") =>
+            Path.Combine(Path.GetDirectoryName(here), "..", "..", "stubs", "nntp", "sample.nzb");
+
+        /// <summary>Pumps until done, cancelling any dialog the download shows.</summary>
+        private static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!done() && DateTime.Now < end)
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    dialog.BeginInvoke((MethodInvoker)dialog.Close);
+                }
+                Thread.Sleep(50);
+            }
+            Assert.True(done());
+        }
+
+        private string[] Names() => (string[])form.Invoke((Func<string[]>)(() => tree.Nodes.Select(n => (string)n.GetValue("Name")).ToArray()));
+
+        [Fact]
+        public void P9_SaveAsWritesTheNzbFromTheDownloadServerSegments()
+        {
+            Settings.Default.headerServer = Settings.Default.downloadServer = new NntpServer { Host = "127.0.0.1", Port = 119 };
+            Settings.Default.spotGroup = "free.pt";
+            Settings.Default.nzbGroup = "alt.binaries.ftd";
+            string nzb = Path.Combine(uSpotted.Program.appFolder, "Nzb", "Polderlicht S01E03 - FilmFan.nzb");
+            if (File.Exists(nzb)) File.Delete(nzb);
+            form.LoadSpotInPreviewPane("spot4@uspotted.test");
+
+            Ui(() => Get<BarButtonItem>("btnSaveNzb").PerformClick());
+            Until(() => Get<BarEditItem>("progressBar1").Caption == "Ready");
+
+            Assert.Equal(File.ReadAllBytes(Sample()), File.ReadAllBytes(nzb));
+            Assert.True(SELLEVEL.IO.File.IsNzb(nzb, out long size));
+            Assert.Equal(2060345, size);
+            Assert.Equal(frmMain.DownloadType.SaveAs, Get<BarButtonItem>("btnDownloadNzb").Tag);
+        }
+
+        [Fact]
+        public void P12_SavedFilterIsStoredAppliedAndDeleted()
+        {
+            Sql("DELETE FROM Filter_Model");
+            Ui(() =>
+            {
+                view.ActiveFilterString = "[Starred] > 0";
+                Call("btnAddFilter_DownChanged", null, null);
+                Get<DevExpress.XtraEditors.TextEdit>("txtFilterName").Text = "Sterren";
+                Get<DevExpress.XtraEditors.ImageComboBoxEdit>("cmbFilterIcon").SelectedIndex = 2;
+                Call("btnSaveFilter_Click", null, EventArgs.Empty);
+            });
+
+            Assert.Equal("Sterren|2|[Starred] > 0|99", Sql("SELECT Name || '|' || ImgIndex || '|' || Filter || '|' || \"Order\" FROM Filter_Model"));
+            Assert.Equal(new[] { "Sterren" }, Names());
+            Ui(() =>
+            {
+                view.ActiveFilterString = "";
+                Call("treeList1_FocusedNodeChanged", tree, new FocusedNodeChangedEventArgs(null, tree.Nodes[0]));
+            });
+            Assert.Equal("[Starred] > 0", view.ActiveFilterString);
+
+            Ui(() => Call("btnDeleteSelectedFilter_ItemClick", null, null));
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM Filter_Model"));
+            Assert.Empty(Names());
+        }
+
+        [Fact]
+        public void P12_DropOntoANodePutsTheDraggedOneBeforeIt()
+        {
+            Sql("DELETE FROM Filter_Model");
+            Sql("INSERT INTO Filter_Model (ParentID, Name, ImgIndex, Filter, \"Order\") VALUES (0, 'A', 0, '', 0), (0, 'B', 0, '', 1), (0, 'C', 0, '', 2)");
+            var filters = Get<DevExpress.Xpo.XPServerCollectionSource>("xpServerCollectionSourceFilters");
+            Ui(() => filters.Reload());
+
+            Ui(() =>
+            {
+                Call("MoveNode", tree.Nodes[1], tree.Nodes[0]);
+                Call("MoveNode", tree.Nodes[2], null);
+                filters.Reload();
+            });
+            Assert.Equal(new[] { "B", "A", "C" }, Names());
+
+            // Dropped onto the node just below it: already in place.
+            Ui(() =>
+            {
+                Call("MoveNode", tree.Nodes[0], tree.Nodes[1]);
+                filters.Reload();
+            });
+            Assert.Equal(new[] { "B", "A", "C" }, Names());
+        }
+    }
+}
