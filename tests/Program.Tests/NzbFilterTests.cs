@@ -27,7 +27,7 @@ namespace Program.Tests
         public NzbFilterTests()
         {
             // The shared main window on its own UI thread, as Program.Main runs it (StartTests.MainForm).
-            form = (frmMain)typeof(StartTests).GetMethod("MainForm", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            form = StartTests.MainForm();
             view = Get<GridView>("gridView1");
             tree = Get<TreeList>("treeList1");
         }

@@ -26,7 +26,7 @@ namespace Program.Tests
         public ReadingTests()
         {
             // The shared main window on its own UI thread, as Program.Main runs it (StartTests.MainForm).
-            form = (frmMain)typeof(StartTests).GetMethod("MainForm", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            form = StartTests.MainForm();
             Settings.Default.headerServer = new NntpServer { Host = "127.0.0.1", Port = 119 };
             Settings.Default.spotGroup = "free.pt";
             Settings.Default.splitControlSpotOverview_Panelvisibility = SplitPanelVisibility.Both;

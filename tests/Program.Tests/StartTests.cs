@@ -44,8 +44,14 @@ namespace Program.Tests
 
         private static frmMain mainForm;
 
+        /// <summary>The shared window comes first, so no test thread owns the first WinForms context.</summary>
+        public StartTests()
+        {
+            MainForm();
+        }
+
         /// <summary>The main window as Program.Main runs it: on its own UI thread, for the whole test run.</summary>
-        private static frmMain MainForm()
+        internal static frmMain MainForm()
         {
             if (mainForm == null)
             {
@@ -53,6 +59,8 @@ namespace Program.Tests
                 ManualResetEvent shown = new ManualResetEvent(false);
                 Thread ui = new Thread(() =>
                 {
+                    // As in Program.Main: Mono binds async callbacks to the thread that installs the first context.
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     frmMain.GetInstance().Shown += (s, e) => shown.Set();
                     Application.Run(frmMain.GetInstance());
                 });
