@@ -9,7 +9,6 @@ namespace DevExpress.XtraBars.Alerter
 {
     public class AlertControl : Component
     {
-        public AlertControl() { }
         public AlertControl(IContainer container) { container?.Add(this); }
 
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
@@ -28,7 +27,7 @@ namespace DevExpress.XtraBars.Alerter
             var label = new Label { Text = text, Dock = DockStyle.Fill, Padding = new Padding(8) };
             label.Click += (s, e) => alert.Close();
             alert.Controls.Add(label);
-            var area = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;
+            var area = Screen.FromControl(owner).WorkingArea;
             alert.Location = new Point(area.Right - alert.Width - 8, area.Bottom - alert.Height - 8);
             var timer = new Timer { Interval = 6000 };
             timer.Tick += (s, e) => alert.Close();

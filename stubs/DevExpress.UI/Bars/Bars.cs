@@ -14,12 +14,12 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarItemEventFireMode { Default, Immediate, Postponed, DefaultBehavior }
-    public enum BarMenuMerge { Add, MergeItems, Remove, Replace }
-    public enum MenuDrawMode { Default, LargeImagesText, LargeImagesTextDescription, SmallImagesText }
+    public enum BarItemVisibility { Always, Never }
+    public enum BarItemLinkAlignment { Default, Right }
+    public enum BarButtonStyle { Default, Check, DropDown }
+    public enum BarItemEventFireMode { Default, DefaultBehavior }
+    public enum BarMenuMerge { Add }
+    public enum MenuDrawMode { Default, LargeImagesTextDescription, SmallImagesText }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -180,7 +180,7 @@ namespace DevExpress.XtraBars
         public bool ActAsDropDown { get; set; }
         public BarButtonStyle ButtonStyle { get; set; }
         public string Description { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
+        public bool DropDownEnabled { get; set; }
         public object DropDownControl { get; set; }
         public BarShortcut ItemShortcut { get; set; }
 
@@ -312,8 +312,7 @@ namespace DevExpress.XtraBars
             {
                 bar.Text = null;
                 bar.Width = Width;
-                double value = 0;
-                try { value = Convert.ToDouble(EditValue); } catch (Exception) { }
+                double value = Convert.ToDouble(EditValue);
                 bar.Value = double.IsNaN(value) ? 0 : (int)Math.Max(0, Math.Min(100, value));
             }
         }
@@ -332,7 +331,6 @@ namespace DevExpress.XtraBars
         private ContextMenuStrip strip;
         private readonly List<ToolStripDropDown> dropDowns = new List<ToolStripDropDown>();
 
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
 
         public event EventHandler CloseUp;
@@ -414,7 +412,6 @@ namespace DevExpress.XtraBars
         private Form popup;
         private Size popupSize;
 
-        public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -13,12 +12,12 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraBars.Ribbon
 {
     [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010 }
-    public enum RibbonMdiMergeStyle { Default, Always, Never }
-    public enum RibbonPageCategoryAlignment { Default, Left, Right }
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4 }
+    public enum RibbonControlStyle { Default, Office2010 }
+    public enum RibbonMdiMergeStyle { Default }
+    public enum RibbonPageCategoryAlignment { Default }
+    public enum RibbonQuickAccessToolbarLocation { Default }
+    public enum ShowPageHeadersMode { Default }
 
     /// <summary>A form with a ribbon: the ribbon items' shortcuts work while the form has focus.</summary>
     public class RibbonForm : Form
@@ -36,7 +35,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class ApplicationMenu : PopupMenu
     {
-        public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
 
         public PopupControlContainer BottomPaneControlContainer { get; set; }

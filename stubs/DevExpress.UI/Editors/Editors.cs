@@ -13,12 +13,12 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitCollapsePanel { None, Panel1, Panel2 }
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum LineLocation { Default, Top, Bottom, Left, Right, Center }
-    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+    public enum SplitFixedPanel { None, Panel1 }
+    public enum SplitCollapsePanel { None }
+    public enum LabelAutoSizeMode { Default, None }
+    public enum ImageAlignToText { None }
+    public enum LineLocation { Default }
+    public enum LabelLineOrientation { Default }
 
     public class XtraForm : Form
     {
@@ -124,12 +124,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-
-        public object EditValue
-        {
-            get => Checked;
-            set => Checked = Convert.ToBoolean(value);
-        }
     }
 
     /// <summary>A drop-down list of Properties.Items, drawn with their images from Properties.SmallImages.</summary>
@@ -150,12 +144,6 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-
-        public object EditValue
-        {
-            get => (SelectedItem as ImageComboBoxItem)?.Value;
-            set => SelectedItem = Properties.Items.FirstOrDefault(i => Equals(i.Value, value));
-        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
@@ -190,8 +178,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A label; sizes itself to its text unless AutoSizeMode is None; Appearance.TextOptions.HAlignment aligns it.</summary>
     public class LabelControl : Label
     {
-        private LabelAutoSizeMode autoSizeMode;
-
         public LabelControl() { AutoSize = true; }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -204,8 +190,7 @@ namespace DevExpress.XtraEditors
 
         public LabelAutoSizeMode AutoSizeMode
         {
-            get => autoSizeMode;
-            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+            set => AutoSize = value != LabelAutoSizeMode.None;
         }
 
         protected override void OnCreateControl()
@@ -231,8 +216,6 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
         public GroupElementLocation CaptionImageLocation { get; set; }
         public Locations CaptionLocation { get; set; }
         public ContentAlignment ContentImageAlignment { get; set; }
@@ -245,11 +228,8 @@ namespace DevExpress.XtraEditors
     public class PanelControl : Panel, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
         public ContentAlignment ContentImageAlignment { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public new BorderStyles BorderStyle { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -270,7 +250,6 @@ namespace DevExpress.XtraEditors
         private readonly SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill };
         private SplitPanelVisibility panelVisibility;
         private int splitterPosition = 100;
-        private bool horizontal = true;
         private bool applying;
 
         public SplitContainerControl()
@@ -308,16 +287,13 @@ namespace DevExpress.XtraEditors
 
         public SplitFixedPanel FixedPanel
         {
-            get => (SplitFixedPanel)(int)inner.FixedPanel;
             set => inner.FixedPanel = (FixedPanel)(int)value;
         }
 
         public bool Horizontal
         {
-            get => horizontal;
             set
             {
-                horizontal = value;
                 inner.Orientation = value ? Orientation.Vertical : Orientation.Horizontal;
                 ApplySplitter();
             }

@@ -12,44 +12,36 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
-    public enum HighlightStyle { Default, Standard, Skinned }
-    public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft }
+    public enum HighlightStyle { Default }
+    public enum NavigatorButtonsTextLocation { None, End }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ok, Plus, Minus, Redo, Undo, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Ellipsis, Delete, OK, DropDown }
-    public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined, Modern }
+    public enum BorderStyles { Default, NoBorder, Office2003 }
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis }
+    public enum CheckStyles { Standard, Modern }
     public enum EditValueChangedFiringMode { Default, Buffered }
-    public enum FilterButtonShowMode { Default, Button, SmartTag }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum PictureStoreMode { Default, Image, ByteArray }
-    public enum ProgressKind { Horizontal, Vertical }
+    public enum FilterButtonShowMode { Default }
+    public enum PictureSizeMode { Clip }
+    public enum PictureStoreMode { Default }
+    public enum ProgressKind { Horizontal }
     public enum ProgressViewStyle { Broken, Solid }
-    public enum ResizeMode { Default, FrameResize, LiveResize }
-    public enum ShowDropDown { SingleClick, DoubleClick, Never }
+    public enum ResizeMode { Default }
+    public enum ShowDropDown { SingleClick }
     public enum SpinStyles { Vertical, Horizontal }
-    public enum StyleIndeterminate { Inactive, Unchecked, Checked, Grayed }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum StyleIndeterminate { Inactive, Unchecked }
+    public enum TextEditStyles { Standard, HideTextEditor }
 
+    /// <summary>An editor's button; the stand-in shows none, so the designer's settings are not kept.</summary>
     public class EditorButton
     {
-        public EditorButton() { }
-
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
         {
-            Kind = kind;
-            Caption = caption;
-            Visible = visible;
         }
-
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
@@ -61,12 +53,10 @@ namespace DevExpress.XtraEditors.Controls
         public ImageComboBoxItem(string description, object value, int imageIndex)
         {
             Description = description;
-            Value = value;
             ImageIndex = imageIndex;
         }
 
         public string Description { get; set; }
-        public object Value { get; set; }
         public int ImageIndex { get; set; }
         public override string ToString() => Description;
     }
@@ -103,8 +93,8 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+    public enum MaskType { None, DateTime, Numeric }
+    public enum AutoCompleteType { Default }
 
     public class MaskProperties
     {
@@ -116,7 +106,7 @@ namespace DevExpress.XtraEditors.Mask
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum ExportMode { Default, Value, DisplayText }
+    public enum ExportMode { Default }
 
     /// <summary>Editor settings shared by an in-place editor and a stand-alone editor control.
     /// Changed tells the owning control to re-read them (raised by EndInit and by settings read at run time).</summary>
@@ -133,7 +123,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public bool AutoHeight { get; set; } = true;
+        public bool AutoHeight { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
@@ -212,7 +202,7 @@ namespace DevExpress.XtraEditors.Repository
         public ProgressKind ProgressKind { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
         public bool ShowTitle { get; set; }
-        public int Step { get; set; } = 10;
+        public int Step { get; set; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem

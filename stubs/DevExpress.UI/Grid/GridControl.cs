@@ -18,7 +18,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 
@@ -47,7 +46,6 @@ namespace DevExpress.XtraGrid
         internal readonly Label Navigator = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false };
         private object dataSource;
         private BaseView mainView;
-        private bool useEmbeddedNavigator;
 
         public GridControl()
         {
@@ -70,8 +68,7 @@ namespace DevExpress.XtraGrid
 
         public bool UseEmbeddedNavigator
         {
-            get => useEmbeddedNavigator;
-            set { useEmbeddedNavigator = value; Navigator.Visible = value; }
+            set => Navigator.Visible = value;
         }
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();

@@ -1,6 +1,5 @@
 // Stands in for the DevExpress UI suite: grid columns, options, appearance sets, enums and event types.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -13,7 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public enum ColumnFilterMode { Value, DisplayText }
+    public enum ColumnFilterMode { Value }
     public enum ColumnGroupInterval { Default }
     public enum ColumnSortMode { Default }
     public enum FormatConditionEnum { None, Equal, NotEqual }
@@ -32,7 +31,7 @@ namespace DevExpress.XtraGrid
             : Condition == FormatConditionEnum.NotEqual && !Equals(value, Value1);
     }
 
-    public class NavigatorButton { public bool Visible { get; set; } = true; }
+    public class NavigatorButton { public bool Visible { get; set; } }
 
     public class NavigatorButtons
     {
@@ -57,9 +56,9 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum AutoFilterCondition { Default, Like, Equals, Contains }
+    public enum AutoFilterCondition { Default, Like }
     public enum FilterPopupMode { Default }
-    public enum FixedStyle { None, Left, Right }
+    public enum FixedStyle { None }
 
     public class FormatInfo
     {
@@ -69,12 +68,12 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnOptions
     {
-        public bool AllowEdit { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
+        public bool AllowEdit { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AllowShowHide { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; }
         public DefaultBoolean AllowGroup { get; set; }
         public DefaultBoolean AllowMerge { get; set; }
         public DefaultBoolean AllowSort { get; set; }
@@ -83,7 +82,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnFilterOptions
     {
         public bool AllowAutoFilter { get; set; } = true;
-        public bool AllowFilter { get; set; } = true;
+        public bool AllowFilter { get; set; }
         public AutoFilterCondition AutoFilterCondition { get; set; }
         public FilterPopupMode FilterPopupMode { get; set; }
         public DefaultBoolean ImmediateUpdatePopupDateFilterOnCheck { get; set; }
@@ -131,9 +130,9 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.XtraGrid.Views.Base
 {
     public enum GridAnimationType { Default }
-    public enum ScrollVisibility { Never, Always, Auto }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ScrollVisibility { Never, Auto }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell }
+    public enum ShowFilterPanelMode { Default }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -169,18 +168,18 @@ namespace DevExpress.XtraGrid.Views.Base
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DetailExpandButtonMode { Default }
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-    public enum GridMultiSelectMode { RowSelect, CellSelect }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+    public enum GridMultiSelectMode { RowSelect }
     public enum GroupDrawMode { Default }
-    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
-    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded }
+    public enum NewItemRowPosition { None }
 
     public class GridOptionsBehavior
     {
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AllowIncrementalSearch { get; set; }
-        public bool Editable { get; set; } = true;
+        public bool Editable { get; set; }
         public CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
@@ -189,7 +188,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsSelection
     {
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedCell { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
     }
 
@@ -205,8 +204,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
+        public bool ShowGroupPanel { get; set; }
+        public bool ShowIndicator { get; set; }
 
         /// <summary>Shows or hides the row of filter boxes above the grid.</summary>
         public bool ShowAutoFilterRow

@@ -14,12 +14,12 @@ using DevExpress.XtraNavBar.ViewInfo;
 namespace DevExpress.XtraNavBar
 {
     [Flags]
-    public enum NavBarDragDrop { Default = 0, None = 1, AllowDrag = 2, AllowDrop = 4, AllowOutsideDrop = 8 }
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
-    public enum NavBarImage { Default, Small, Large }
-    public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane }
-    public enum NavPaneState { Expanded, Collapsed }
-    public enum SkinExplorerBarViewScrollStyle { Default, Buttons, ScrollBar }
+    public enum NavBarDragDrop { Default = 0, None = 1, AllowDrag = 2 }
+    public enum NavBarGroupStyle { Default, SmallIconsText, ControlContainer }
+    public enum NavBarImage { Default }
+    public enum NavBarViewKind { Default }
+    public enum NavPaneState { Expanded }
+    public enum SkinExplorerBarViewScrollStyle { Default }
 
     public class NavBarLinkEventArgs : EventArgs
     {

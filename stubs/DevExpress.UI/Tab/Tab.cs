@@ -22,8 +22,6 @@ namespace DevExpress.XtraTab
     /// <summary>A page; shown inside a TabPage of the owning control (Host).</summary>
     public class XtraTabPage : Panel
     {
-        private string tooltip;
-
         public PageAppearance Appearance { get; } = new PageAppearance();
         public DefaultBoolean ShowCloseButton { get; set; }
         public ToolTipIconType TooltipIconType { get; set; }
@@ -38,8 +36,7 @@ namespace DevExpress.XtraTab
 
         public string Tooltip
         {
-            get => tooltip;
-            set { tooltip = value; Host.ToolTipText = value; }
+            set => Host.ToolTipText = value;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -113,7 +110,6 @@ namespace DevExpress.XtraTab
 
         public TabButtons HeaderButtons
         {
-            get => headerButtons;
             set { headerButtons = value; UpdateCloseButton(); }
         }
 

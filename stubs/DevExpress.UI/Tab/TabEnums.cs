@@ -1,11 +1,11 @@
 // Stands in for the DevExpress UI suite: tab header enums (also used by the grid's detail tabs).
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Left, Bottom, Right }
-    public enum TabPageImagePosition { Near, Far, Center, None }
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InTabControlHeader }
-    public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
-    public enum TabOrientation { Default, Horizontal, Vertical }
+    public enum TabHeaderLocation { Top, Left, Bottom }
+    public enum TabPageImagePosition { Near }
+    public enum ClosePageButtonShowMode { Default }
+    public enum TabButtonShowMode { Default }
+    public enum TabOrientation { Default }
 
     [System.Flags]
     public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }

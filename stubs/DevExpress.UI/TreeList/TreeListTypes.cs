@@ -3,17 +3,16 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
     public enum HitInfoType { None, Cell }
-    public enum LineStyle { None, Dot, Solid }
-    public enum ScrollVisibility { Never, Always, Auto }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum LineStyle { None, Dot }
+    public enum ScrollVisibility { Never, Auto }
+    public enum ShowButtonModeEnum { Default, ShowForFocusedRow }
     public enum SummaryItemType { None }
-    public enum TreeListDragNodesMode { Standard, Advanced }
+    public enum TreeListDragNodesMode { Standard }
     public enum TreeListState { Regular, NodeDragging }
 
     public class TreeListHitInfo
@@ -49,20 +48,20 @@ namespace DevExpress.XtraTreeList
     }
 
     public class TreeListOptionsBehavior { public bool DragNodes { get; set; } }
-    public class TreeListOptionsLayout { public bool AddNewColumns { get; set; } = true; }
+    public class TreeListOptionsLayout { public bool AddNewColumns { get; set; } }
 
     public class TreeListOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableColumnMenu { get; set; }
+        public bool EnableFooterMenu { get; set; }
     }
 
     public class TreeListOptionsView
     {
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
+        public bool ShowColumns { get; set; }
+        public bool ShowHorzLines { get; set; }
+        public bool ShowIndicator { get; set; }
+        public bool ShowVertLines { get; set; }
     }
 
     public class TreeListAppearances
@@ -102,19 +101,19 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.XtraTreeList.Data
 {
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum UnboundColumnType { Bound }
 }
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public enum FixedStyle { None, Left, Right }
+    public enum FixedStyle { None }
 
     public class TreeListColumnOptions
     {
-        public bool AllowEdit { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public bool AllowEdit { get; set; }
+        public bool AllowSort { get; set; }
         public bool ReadOnly { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; }
     }
 
     public class TreeListFormatInfo

@@ -12,16 +12,16 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum HKeyPrefix { Default, None, Show, Hide }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum WordWrap { Default, NoWrap, Wrap }
+    public enum VertAlignment { Default }
+    public enum HKeyPrefix { Default }
+    public enum Trimming { Default }
+    public enum WordWrap { Default }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
-    public enum ToolTipImageAlignment { Default, Left, Right }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum GroupElementLocation { Default, BeforeText, AfterText }
-    public enum Locations { Default, Top, Bottom, Left, Right }
+    public enum ToolTipImageAlignment { Default }
+    public enum EditorShowMode { Default }
+    public enum FormatType { None, DateTime }
+    public enum GroupElementLocation { Default }
+    public enum Locations { Default }
 
     /// <summary>Alignment and wrapping of an appearance's text.</summary>
     public class TextOptions
@@ -97,16 +97,6 @@ namespace DevExpress.Utils
     {
         private readonly List<byte[]> pngs = new List<byte[]>();
 
-        public ImageCollectionStreamer(IEnumerable<Image> images)
-        {
-            foreach (var image in images)
-                using (var ms = new MemoryStream())
-                {
-                    image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    pngs.Add(ms.ToArray());
-                }
-        }
-
         internal IEnumerable<Image> GetImages() => pngs.Select(b => (Image)new Bitmap(new MemoryStream(b)));
     }
 
@@ -129,29 +119,19 @@ namespace DevExpress.Utils
         {
             if (index >= 0 && index < Keys.Count) Keys[index] = name;
         }
-
-        public void Clear()
-        {
-            images.Clear();
-            Keys.Clear();
-        }
     }
 
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
 
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
 
         public ImageCollectionStreamer ImageStream
         {
-            get => new ImageCollectionStreamer(Enumerable.Range(0, Images.Count).Select(i => Images[i]));
             set
             {
-                Images.Clear();
-                if (value != null)
-                    foreach (var image in value.GetImages()) Images.Add(image);
+                foreach (var image in value.GetImages()) Images.Add(image);
             }
         }
 
@@ -162,12 +142,12 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Controls
 {
-    public enum ExpandButtonMode { Normal, Inverted }
+    public enum ExpandButtonMode { Normal }
 }
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ProgressAnimationMode { Default, Cycle, PingPong }
+    public enum ProgressAnimationMode { Default }
 }
 
 namespace DevExpress.Utils.Menu
@@ -178,17 +158,16 @@ namespace DevExpress.Utils.Menu
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Flat, Skin }
 
     public class UserLookAndFeel
     {
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public LookAndFeelStyle Style { get; set; }
         public string SkinName { get; set; }
     }
 
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
