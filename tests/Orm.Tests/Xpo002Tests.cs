@@ -8,6 +8,23 @@ using DevExpress.Xpo.Metadata;
 using PersistenceModels;
 using Xunit;
 
+namespace PersistenceModels {
+    [Persistent("Spots_t")]
+    public class TestSpot : XPLiteObject {
+        string messageID, fileSize;
+        int starred;
+        bool isRead;
+        DateTime timestamp;
+        [Key]
+        public string MessageID { get { return messageID; } set { SetPropertyValue("MessageID", ref messageID, value); } }
+        public int Starred { get { return starred; } set { SetPropertyValue("Starred", ref starred, value); } }
+        public bool IsRead { get { return isRead; } set { SetPropertyValue("IsRead", ref isRead, value); } }
+        public DateTime Timestamp { get { return timestamp; } set { SetPropertyValue("Timestamp", ref timestamp, value); } }
+        public string FileSize { get { return fileSize; } set { SetPropertyValue("FileSize", ref fileSize, value); } }
+        public TestSpot(Session session) : base(session) { }
+    }
+}
+
 public class Xpo002Tests {
     [Fact]
     public void ClassInfoStubIsBuiltOnceAndResolvesBackByName() {
