@@ -1,8 +1,6 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,9 +9,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using SELLEVEL.Nntp;
 using uSpotted;
-using uSpotted.Installer;
 using uSpotted.Properties;
 using Xunit;
+using static Program.Tests.StartTests;
 
 namespace Program.Tests
 {
@@ -30,24 +28,6 @@ namespace Program.Tests
             form = StartTests.MainForm();
             view = Get<GridView>("gridView1");
             tree = Get<TreeList>("treeList1");
-        }
-
-        private T Get<T>(string field) where T : class =>
-            typeof(frmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) as T;
-
-        private object Call(string method, params object[] args) =>
-            typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
-
-        private void Ui(Action work) => form.Invoke(work);
-
-        private static object Sql(string sql)
-        {
-            using (SQLiteConnection conn = new SQLiteConnection(Database.ConnectionString))
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-            {
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
         }
 
         private static string Sample([CallerFilePath] string here = "") =>

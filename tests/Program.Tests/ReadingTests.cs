@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -10,10 +9,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using SELLEVEL.Nntp;
 using uSpotted;
-using uSpotted.Installer;
 using uSpotted.Models;
 using uSpotted.Properties;
 using Xunit;
+using static Program.Tests.StartTests;
 
 namespace Program.Tests
 {
@@ -55,26 +54,6 @@ namespace Program.Tests
         private static void Add(UnitOfWork uow, string id, string title, DateTime timestamp, int starred)
         {
             new Spot_Model_Ex(uow) { MessageID = id + "@uspotted.test", Title = title, Timestamp = timestamp, Starred = starred }.Save();
-        }
-
-        private T Get<T>(string field) where T : class =>
-            typeof(frmMain).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) as T;
-
-        private object Call(string method, params object[] args) =>
-            typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
-
-        private T Ui<T>(Func<T> work) => (T)form.Invoke(work);
-
-        private void Ui(Action work) => form.Invoke(work);
-
-        private static object Sql(string sql)
-        {
-            using (SQLiteConnection conn = new SQLiteConnection(Database.ConnectionString))
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-            {
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
         }
 
         private static void Until(Func<bool> done)

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Linq;
 using System.Threading;
 using NNTP.SpotCategories;
@@ -7,10 +6,10 @@ using SELLEVEL;
 using SELLEVEL.Nntp;
 using uSpotted;
 using uSpotted.Events;
-using uSpotted.Installer;
 using uSpotted.Plugins;
 using uSpotted.Properties;
 using Xunit;
+using static Program.Tests.StartTests;
 
 namespace Program.Tests
 {
@@ -130,16 +129,6 @@ namespace Program.Tests
                 Assert.True(done.WaitOne(30000));
             }
             SpinWait.SpinUntil(() => !uSpotted.Controllers.SpotWorker.IsRunning, 5000);
-        }
-
-        private static object Sql(string sql)
-        {
-            using (SQLiteConnection conn = new SQLiteConnection(Database.ConnectionString))
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-            {
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
         }
     }
 }

@@ -78,6 +78,27 @@ namespace Program.Tests
             return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner) as T;
         }
 
+        /// <summary>A field of the shared main window.</summary>
+        internal static T Get<T>(string field) where T : class => Get<T>(MainForm(), field);
+
+        /// <summary>A method of the shared main window, on the calling thread.</summary>
+        internal static object Call(string method, params object[] args) =>
+            typeof(frmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(MainForm(), args);
+
+        internal static T Ui<T>(Func<T> work) => (T)MainForm().Invoke(work);
+
+        internal static void Ui(Action work) => MainForm().Invoke(work);
+
+        internal static object Sql(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(Database.ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
         private static void Click(Form form, string button)
         {
             form.Show();
