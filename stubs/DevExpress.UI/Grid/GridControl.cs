@@ -273,14 +273,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void Bind()
         {
             if (grid == null || grid.MainView != this || !grid.IsHandleCreated) return;
-            var source = grid.DataSource;
-            var newList = source is IListSource listSource ? listSource.GetList() : source as IList;
-            if (newList != list)
-            {
-                if (list is IBindingList old) old.ListChanged -= OnListChanged;
-                if (newList is IBindingList bindingList) bindingList.ListChanged += OnListChanged;
-                list = newList;
-            }
+            list = ListBinding.Follow(list, grid.DataSource, OnListChanged);
             props = list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list);
             BuildColumns();
             Refill();

@@ -125,13 +125,7 @@ namespace DevExpress.XtraTreeList
 
         private void Bind()
         {
-            var newList = dataSource is IListSource listSource ? listSource.GetList() : dataSource as IList;
-            if (newList != list)
-            {
-                if (list is IBindingList old) old.ListChanged -= OnListChanged;
-                if (newList is IBindingList bindingList) bindingList.ListChanged += OnListChanged;
-                list = newList;
-            }
+            list = ListBinding.Follow(list, dataSource, OnListChanged);
             props = list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list);
             var images = SelectImageList ?? StateImageList;
             if (images != null && images.Images.Count > 0)

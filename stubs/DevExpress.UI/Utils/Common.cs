@@ -23,6 +23,21 @@ namespace DevExpress.Utils
     public enum GroupElementLocation { Default }
     public enum Locations { Default }
 
+    /// <summary>The list behind a data source; the list-changed handler moves from the old list to it.</summary>
+    internal static class ListBinding
+    {
+        internal static System.Collections.IList Follow(System.Collections.IList list, object source, ListChangedEventHandler onChanged)
+        {
+            var newList = source is IListSource listSource ? listSource.GetList() : source as System.Collections.IList;
+            if (newList != list)
+            {
+                if (list is IBindingList old) old.ListChanged -= onChanged;
+                if (newList is IBindingList bindingList) bindingList.ListChanged += onChanged;
+            }
+            return newList;
+        }
+    }
+
     /// <summary>Alignment and wrapping of an appearance's text.</summary>
     public class TextOptions
     {
