@@ -160,7 +160,7 @@ namespace SELLEVEL.Nntp
 						Log("Inner exception: {0}", e.InnerException.Message);
 					Log ("Authentication failed - closing the connection.");
 					this._tcpClient.Close();
-					return;
+					throw;
 				}
 			} else
 			{
@@ -197,10 +197,12 @@ namespace SELLEVEL.Nntp
 			// password
 			Write(string.Format("AUTHINFO PASS {0}\r\n", password));
 			resp = Response();
-			if (resp.Substring(0, 3) == "281") // authenticated
+			if (resp.Substring(0, 3) != "281") // not authenticated
 			{
-				Log(resp);
+				Log("Response not as expected. {0}", resp);
+				throw new NntpException(resp);
 			}
+			Log(resp);
 
 			Log("Succesfully authenticated.");
 		}
@@ -237,6 +239,8 @@ namespace SELLEVEL.Nntp
 				}
 				catch { } //dont bother handling this excpetion, _tcpclient probably wasnt alive
 			}
+			// a closed client can't connect again: the next Connect gets a new one
+			_tcpClient = new TcpClient();
 		}
 		#endregion
 
@@ -494,7 +498,7 @@ namespace SELLEVEL.Nntp
 			resp = Response();
 			while (resp != ".\r\n" && resp != ".\n")
 			{
-				lines.Append(resp.Replace("\r\n..", ".").Replace("\r\n", string.Empty));
+				lines.Append((resp.StartsWith("..") ? resp.Substring(1) : resp).Replace("\r\n", string.Empty));
 				resp = Response();
 			}
 
@@ -539,10 +543,10 @@ namespace SELLEVEL.Nntp
 				resp = Response();
 				while (resp != ".\r\n" && resp != ".\n")
 				{
-					builder.Append(resp);
+					builder.Append(resp.StartsWith("..") ? resp.Substring(1) : resp);
 					resp = Response();
 				}
-				builder.Replace("\r\n..", ".").Replace("\r\n", string.Empty);
+				builder.Replace("\r\n", string.Empty);
 			}
 			Log("All article body's where fetched succesfully.");
 
@@ -602,7 +606,7 @@ namespace SELLEVEL.Nntp
 				throw new NntpException(resp);
 			}
 
-			using (StreamReader reader = new StreamReader(_stream, Latin.LatinEncoding))
+			using (StreamReader reader = new StreamReader(_stream, Latin.LatinEncoding, false, 1024, true))
 			{
 				bool finished = false;
 				try
@@ -610,6 +614,8 @@ namespace SELLEVEL.Nntp
 					do
 					{
 						resp = reader.ReadLine();
+						if (resp == null)
+							throw new NntpException("Connection closed by server.");
 						//read each line from the byte stream
 						if (resp == ".")
 						{
@@ -729,7 +735,7 @@ namespace SELLEVEL.Nntp
 					int byte_count = _stream.Read(currByte, 0, 1);
 
 					if (byte_count != 1)
-						break;
+						throw new NntpException("Connection closed by server.");
 
 					bytes.WriteByte(currByte[0]);
 

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 using SELLEVEL.Encoding;
 using SELLEVEL.Nntp;
@@ -63,6 +67,11 @@ namespace Libraries.Tests
                 Assert.True(succeeded);
                 Assert.Equal(headers.Count, raised);
                 Assert.Contains(headers, h => h.MessageID == "nospot@uspotted.test" && h.Subject == "Welkom in free.pt");
+                // the connection goes on after the overview, and again after a reconnect
+                Assert.Equal("Dit bericht is geen spot.Het wordt overgeslagen.", nntp.GetBody("free.pt", "nospot@uspotted.test"));
+                nntp.Disconnect();
+                nntp.Connect(Server);
+                Assert.Contains("free.pt", nntp.GetNewsgroups());
                 nntp.Disconnect();
             }
         }
@@ -77,8 +86,69 @@ namespace Libraries.Tests
                 nntp.Connect(Server);
                 Assert.Throws<NntpException>(() => nntp.SelectGroup("alt.nosuch.group"));
                 Assert.Throws<NntpException>(() => nntp.GetBody("free.pt", "nosuch@uspotted.test"));
+                Assert.Throws<NntpException>(() => nntp.AuthenticateUser("nobody", "wrong"));
                 nntp.Disconnect();
             }
+        }
+
+        /// <summary>A one-off server on this machine: it sends the lines, then ends the connection.</summary>
+        static int Serve(params string[] lines)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    byte[] sent = Latin.GetBytes(string.Join("\r\n", lines) + "\r\n");
+                    peer.GetStream().Write(sent, 0, sent.Length);
+                    peer.Client.Shutdown(SocketShutdown.Send);
+                    while (peer.GetStream().Read(new byte[256], 0, 256) > 0) { }
+                }
+                listener.Stop();
+            }) { IsBackground = true }.Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        static NntpClient Connected(params string[] lines)
+        {
+            var nntp = new NntpClient();
+            nntp.Connect("127.0.0.1", Serve(new[] { "200 ready", "211 1 1 1 free.pt" }.Concat(lines).ToArray()), false);
+            return nntp;
+        }
+
+        [Fact]
+        public void ConnectionEndingBeforeTheDotLineEndsTheRead()
+        {
+            const string overview = "1\tSubject\tFrom\tDate\t<a@b>\t\t1\t1";
+            Assert.True(Task.Run(() =>
+            {
+                using (var nntp = Connected("215 list follows", "free.pt 1 1 y"))
+                    Assert.Throws<NntpException>(() => nntp.GetNewsgroups());
+                using (var nntp = Connected("224 overview follows", overview))
+                    Assert.Throws<NntpException>(() => nntp.GetHeadersEX("free.pt"));
+                using (var nntp = Connected("224 overview follows", overview))
+                {
+                    bool failed = false;
+                    nntp.OnDownloadHeadersFailed += (s, e) => failed = true;
+                    Assert.Single(nntp.GetHeaders("free.pt"));
+                    Assert.True(failed);
+                }
+            }).Wait(20000));
+        }
+
+        [Fact]
+        public void BodyLineStartingWithADotLosesTheStuffedDot()
+        {
+            using (var nntp = Connected("222 body follows", "..punt", "tekst", "."))
+                Assert.Equal(".punttekst", nntp.GetBody("free.pt", "a@b"));
+        }
+
+        [Fact]
+        public void FailedTlsHandshakeFailsTheConnect()
+        {
+            using (var nntp = new NntpClient())
+                Assert.ThrowsAny<Exception>(() => nntp.Connect("127.0.0.1", Serve("200 ready"), true));
         }
 
         [Theory]
