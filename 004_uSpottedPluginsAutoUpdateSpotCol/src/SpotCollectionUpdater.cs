@@ -13,6 +13,8 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         private readonly uSpotted.Events.EventPublisher EventPublisher;
 
         private readonly BarStaticItem NextUpdateCounterControl;
+        // Made on the UI thread, whose context runs the caption changes of the timer's ticks.
+        private readonly System.Threading.SynchronizationContext UiThreadContext = System.Threading.SynchronizationContext.Current;
 
         static Timer aTimer = new Timer();
         static DateTime nextUpdateTime = DateTime.Now;
@@ -83,7 +85,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         {
             var timeSpan = nextUpdateTime.Subtract(DateTime.Now);
             // Only hours, minutes and seconds are shown; whole days are dropped.
-            NextUpdateCounterControl.Caption = String.Format("{0:D2}:{1:D2}:{2:D2}", timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+            UiThreadContext.Post(caption => NextUpdateCounterControl.Caption = (string)caption, String.Format("{0:D2}:{1:D2}:{2:D2}", timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds));
 
             if (timeSpan.TotalSeconds > 0)
                 return;
@@ -98,7 +100,8 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
             }catch {}
 
             SetNextUpdateTime();
-            aTimer.Enabled = true;
+            // A click during the refresh may have switched auto-update off.
+            aTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
 
         }
 

@@ -23,6 +23,8 @@ namespace uSpotted.Plugins.Twitter
         {
             // An unreachable or malformed feed only skips the check; uncaught here it would end the program.
             Thread newThread = new Thread(() => { try { CheckForUpdate(); } catch { } });
+            // In the background: closing the program doesn't wait for the check's minute.
+            newThread.IsBackground = true;
             newThread.Start();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -11,6 +12,14 @@ using AutoUpdate = uSpotted.Plugins.AutoUpdateSpotCollection;
 
 public class PluginTests
 {
+    /// <summary>A UI thread's context: what is posted to it runs only when that thread gets to it.</summary>
+    class UiContext : SynchronizationContext
+    {
+        public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
+
+        public override void Post(SendOrPostCallback d, object state) => Posted.Add(() => d(state));
+    }
+
     // A1: the plug-in puts its countdown in the status bar; a click turns auto-update off and saves that.
     [Fact]
     public void AutoUpdate_counts_down_and_click_switches_it_off()
@@ -18,9 +27,14 @@ public class PluginTests
         BarItem item = null;
         Host.OnUserControlAdded += c => item = c;
         AutoUpdate.Properties.Settings.Default.RunAutoUpdater = true;
+        var ui = new UiContext();
+        SynchronizationContext.SetSynchronizationContext(ui);
         new AutoUpdate.Initialization { Host = new Host(), EventPublisher = EventPublisher.GetInstance() }.InitializePlugin();
 
+        // the timer's ticks change the caption on the UI thread only
         Thread.Sleep(2000);
+        Assert.Equal("00:00:00", item.Caption);
+        ui.Posted.Take()();
         Assert.StartsWith("00:14:5", item.Caption);
         item.PerformClick();
         Assert.Equal("SCU", item.Caption);
