@@ -45,9 +45,7 @@ namespace DevExpress.Xpo {
             // parent cannot evaluate nested-session references.
             ObjectsQuery[] nqs = new ObjectsQuery[queries.Length];
             for (int i = 0; i < queries.Length; i++) {
-                // Unlike the synchronous path, SkipSelectedRecords is not passed here, so skip is
-                // not forwarded to the parent on the asynchronous load.
-                nqs[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
+                nqs[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
             }
 
             Parent.GetObjectsAsync(nqs, delegate(ICollection[] collection, Exception ex) {

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Linq;
+using System.Threading;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -23,6 +25,10 @@ namespace PersistenceModels {
         public string FileSize { get { return fileSize; } set { SetPropertyValue("FileSize", ref fileSize, value); } }
         public TestSpot(Session session) : base(session) { }
     }
+}
+
+sealed class NestedUnit : NestedUnitOfWork {
+    public NestedUnit(Session parent) : base(parent) { }
 }
 
 public class Xpo002Tests {
@@ -74,5 +80,24 @@ public class Xpo002Tests {
         CriteriaOperator criteria = new BinaryOperator(new QueryOperand("B", "N0"), new OperandValue(1));
         InMemoryComplexSet found = new InMemoryDataElectorTableSearch("N0", table, criteria).Process(new InMemoryDataElectorContextDescriptor());
         Assert.Equal(new object[] { "x" }, found.Select(r => r[0][0]));
+    }
+
+    [Fact]
+    public void NestedUnitLoadsAPageAsynchronously() {
+        XpoDefault.DataLayer = XpoDefault.GetDataLayer(SQLiteConnectionProvider.GetConnectionString(":memory:"), AutoCreateOption.DatabaseAndSchema);
+        UnitOfWork parent = new UnitOfWork();
+        foreach (string id in new[] { "a", "b", "c" }) new TestSpot(parent) { MessageID = id };
+        parent.CommitChanges();
+        SynchronizationContext old = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+        try {
+            ICollection[] result = null;
+            ManualResetEvent loaded = new ManualResetEvent(false);
+            new NestedUnit(parent).GetObjectsAsync(new[] { new ObjectsQuery(parent.GetClassInfo(typeof(TestSpot)), null, null, 1, 0, null, false) }, (objects, ex) => { result = objects; loaded.Set(); });
+            Assert.True(loaded.WaitOne(10000));
+            Assert.Equal(new[] { "b", "c" }, result[0].Cast<TestSpot>().Select(s => s.MessageID));
+        } finally {
+            SynchronizationContext.SetSynchronizationContext(old);
+        }
     }
 }
