@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
 using DevExpress.Data.Filtering;
@@ -29,6 +30,14 @@ namespace PersistenceModels {
 
 sealed class NestedUnit : NestedUnitOfWork {
     public NestedUnit(Session parent) : base(parent) { }
+}
+sealed class SlowCommitUnit : UnitOfWork {
+    protected override void OnBeforeCommitTransaction() { Thread.Sleep(100); }
+}
+/// <summary>Keeps posted callbacks until the test runs them.</summary>
+sealed class PostedContext : SynchronizationContext {
+    public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
+    public override void Post(SendOrPostCallback d, object state) { Posted.Add(() => d(state)); }
 }
 
 public class Xpo002Tests {
@@ -80,6 +89,24 @@ public class Xpo002Tests {
         CriteriaOperator criteria = new BinaryOperator(new QueryOperand("B", "N0"), new OperandValue(1));
         InMemoryComplexSet found = new InMemoryDataElectorTableSearch("N0", table, criteria).Process(new InMemoryDataElectorContextDescriptor());
         Assert.Equal(new object[] { "x" }, found.Select(r => r[0][0]));
+    }
+
+    [Fact]
+    public void CommitWaitsForAsyncCommitQueuedAfterAnEndedOne() {
+        SynchronizationContext old = SynchronizationContext.Current;
+        PostedContext context = new PostedContext();
+        SynchronizationContext.SetSynchronizationContext(context);
+        try {
+            UnitOfWork uow = new SlowCommitUnit();
+            uow.CommitChangesAsync(null);
+            context.Posted.Take()();
+            bool second = false;
+            uow.CommitChangesAsync(ex => second = true);
+            uow.CommitChanges();
+            Assert.True(second);
+        } finally {
+            SynchronizationContext.SetSynchronizationContext(old);
+        }
     }
 
     [Fact]

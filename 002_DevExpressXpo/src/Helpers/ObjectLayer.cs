@@ -117,6 +117,14 @@ namespace DevExpress.Xpo.Helpers {
 			} catch (Exception e) {
 				syncExecuteException = e;
 			}
+			// Run from the context with no caller waiting, it leaves no signal or end flag for a
+			// later wait to take as its own.
+			lock (this) {
+				if (!hasSyncRequest) {
+					syncExecuteState = null;
+					syncExecuteEvent.Reset();
+				}
+			}
 			syncExecuteEndEvent.Set();
 		}
 		class ExecuteInvokeInfo {
