@@ -91,6 +91,19 @@ public class Xpo002Tests {
         Assert.Equal(new object[] { "x" }, found.Select(r => r[0][0]));
     }
 
+    [Theory]
+    [InlineData(JoinType.Inner)]
+    [InlineData(JoinType.LeftOuter)]
+    public void TablesJoinLeavesDeletedRowsOut(JoinType joinType) {
+        InMemoryTable left = new InMemoryTable("L", new InMemoryColumn("A", typeof(int), true)), right = new InMemoryTable("R", new InMemoryColumn("A", typeof(int), true));
+        foreach (int a in new[] { 1, 2 }) { left.Rows.Add(new InMemoryRow(a)); right.Rows.Add(new InMemoryRow(a)); }
+        left.Rows[1].State = InMemoryItemState.Deleted;
+        right.Rows[0].State = InMemoryItemState.Deleted;
+        CriteriaOperator criteria = new BinaryOperator(new QueryOperand("A", "N0"), new QueryOperand("A", "N1"));
+        InMemoryComplexSet found = new InMemoryDataElectorTablesJoinSearch("N0", left, "N1", right, criteria, joinType).Process(new InMemoryDataElectorContextDescriptor());
+        Assert.Equal(joinType == JoinType.Inner ? new object[0] : new object[] { "1-" }, found.Select(r => r[0][0] + "-" + r[1]?[0]));
+    }
+
     [Fact]
     public void CommitWaitsForAsyncCommitQueuedAfterAnEndedOne() {
         SynchronizationContext old = SynchronizationContext.Current;

@@ -119,7 +119,11 @@ namespace DevExpress.Xpo.DB.Helpers {
 
 		private static IEnumerable<InMemoryRow> GetRows(IndexFinderResult keys, InMemoryIndexWrapper[] indexList, InMemoryTable table) {
 			if(keys == null) {
-				return table.Rows;
+				List<InMemoryRow> liveRows = new List<InMemoryRow>();
+				foreach(InMemoryRow row in table.Rows) {
+					if(row.State != InMemoryItemState.Deleted) liveRows.Add(row);
+				}
+				return liveRows;
 			}
 			else {
 				Dictionary<InMemoryRow, bool> addedRows = new Dictionary<InMemoryRow, bool>();
