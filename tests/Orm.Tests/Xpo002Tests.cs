@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Helpers;
@@ -102,6 +104,12 @@ public class Xpo002Tests {
         CriteriaOperator criteria = new BinaryOperator(new QueryOperand("A", "N0"), new QueryOperand("A", "N1"));
         InMemoryComplexSet found = new InMemoryDataElectorTablesJoinSearch("N0", left, "N1", right, criteria, joinType).Process(new InMemoryDataElectorContextDescriptor());
         Assert.Equal(joinType == JoinType.Inner ? new object[0] : new object[] { "1-" }, found.Select(r => r[0][0] + "-" + r[1]?[0]));
+    }
+
+    [Fact]
+    public void StubPathThroughNullReferenceGivesNull() {
+        XPClassInfoStub ci = new XPClassInfoStub("C", new Dictionary<string, int> { { "Ref", 0 }, { "Name", 1 } });
+        Assert.Null(XPObjectStub.GetEvaluatorContextDescriptor().GetPropertyValue(new XPObjectStub(ci, new object[] { null, "x" }), new EvaluatorProperty("Ref.Name")));
     }
 
     [Fact]

@@ -29,13 +29,14 @@ namespace DevExpress.Xpo.Helpers {
 			EvaluatorProperty subEP = propertyPath.SubProperty;
 			// Tries ever longer prefixes: for "A.B.C" it checks "A", then "A.B". subEP advances in
 			// step, so when a prefix matches a reference stub, the rest of the path is evaluated
-			// on that stub.
+			// on that stub; a null or non-stub reference gives null.
 			for (int i = 1; i < pathP.Length; i++) {
 				if (stub.ClassInfo.Members.TryGetValue(string.Join(".", pathP, 0, i), out index)) {
 					stub = stub.Data[index] as XPObjectStub;
 					if (stub != null) {
 						return XPObjectStub.GetEvaluatorContextDescriptor().GetPropertyValue(stub, subEP);
 					}
+					return null;
 				}
 				subEP = subEP.SubProperty;
 			}
