@@ -3,6 +3,9 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
@@ -40,6 +43,22 @@ sealed class SlowCommitUnit : UnitOfWork {
 sealed class PostedContext : SynchronizationContext {
     public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
     public override void Post(SendOrPostCallback d, object state) { Posted.Add(() => d(state)); }
+}
+/// <summary>A designer whose services are all itself: its root is System.Object, it resolves no assembly and discovers the given types.</summary>
+sealed class DesignerFake : RealProxy, IRemotingTypeInfo {
+    readonly Type[] types;
+    public DesignerFake(params Type[] types) : base(typeof(IServiceProvider)) { this.types = types; }
+    public string TypeName { get; set; }
+    public bool CanCastTo(Type fromType, object o) { return true; }
+    public override IMessage Invoke(IMessage msg) {
+        IMethodCallMessage call = (IMethodCallMessage)msg;
+        object result = null;
+        if (call.MethodName == "GetService") result = GetTransparentProxy();
+        if (call.MethodName == "get_RootComponentClassName") result = typeof(object).FullName;
+        if (call.MethodName == "GetType") result = Type.GetType((string)call.Args[0]) ?? typeof(TestSpot).Assembly.GetType((string)call.Args[0]);
+        if (call.MethodName == "GetTypes") result = types.Where(((Type)call.Args[0]).IsAssignableFrom).ToList();
+        return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+    }
 }
 
 public class Xpo002Tests {
@@ -110,6 +129,11 @@ public class Xpo002Tests {
     public void StubPathThroughNullReferenceGivesNull() {
         XPClassInfoStub ci = new XPClassInfoStub("C", new Dictionary<string, int> { { "Ref", 0 }, { "Name", 1 } });
         Assert.Null(XPObjectStub.GetEvaluatorContextDescriptor().GetPropertyValue(new XPObjectStub(ci, new object[] { null, "x" }), new EvaluatorProperty("Ref.Name")));
+    }
+
+    [Fact]
+    public void DesignTimeDictionaryDiscoversPersistentClasses() {
+        Assert.Contains(typeof(TestSpot), new DesignTimeReflection((IServiceProvider)new DesignerFake(typeof(TestSpot)).GetTransparentProxy()).Classes.Cast<XPClassInfo>().Select(ci => ci.ClassType));
     }
 
     [Fact]

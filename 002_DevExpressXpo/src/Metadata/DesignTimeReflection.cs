@@ -141,7 +141,7 @@ namespace DevExpress.Xpo.Metadata
                     Init(typeResolution.GetType(host.RootComponentClassName).Assembly);
 
                     ITypeDiscoveryService typesService = (ITypeDiscoveryService) host.GetService(typeof(ITypeDiscoveryService));
-                    ICollection discoveryTypes = typesService.GetTypes(typeof(System.Data.DataTable), true);
+                    ICollection discoveryTypes = typesService.GetTypes(typeof(IXPSimpleObject), true);
                     foreach (Type t in discoveryTypes)
                     {
                         Type localType = typeResolution.GetType(t.FullName);
