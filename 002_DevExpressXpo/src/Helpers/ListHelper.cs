@@ -289,6 +289,7 @@ namespace DevExpress.Xpo.Helpers
                 // and RefProperty holds the referred object.
                 ici.GetFieldInfo(RefProperty.GetAssociatedMember()).SetValue(res, OwnerObject);
                 ici.GetFieldInfo(RefProperty).SetValue(res, referred);
+                Hash.Add(referred, res);
             }
             return res;
         }
@@ -419,7 +420,7 @@ namespace DevExpress.Xpo.Helpers
                 }
                 added.Add(io);
             }
-            int res = base.Add (io);
+            int res = base.Add (newObject);
             // Mirrors the addition on the other side through BaseAdd, which avoids calling this
             // Add again recursively.
             XPBaseCollection referredCollection = GetReferredCollection(newObject);
