@@ -381,8 +381,9 @@ namespace DevExpress.Xpo.Helpers
 
         /// <summary>
         /// In a unit of work a link change alone would not be committed, so one endpoint is queued
-        /// for saving. Nothing is queued if either endpoint is already queued. If the referred
-        /// object is queued for deletion, it is the one saved.
+        /// for saving. Nothing is queued if either endpoint is already queued. If the owner is
+        /// queued for deletion, the referred object is saved instead, unless it is queued for
+        /// deletion too; an object queued for deletion is never saved.
         /// </summary>
         private void MarkObjectsChangedInUOW(object referredObject)
         {
@@ -394,9 +395,12 @@ namespace DevExpress.Xpo.Helpers
             {
                 return;
             }
-            if(Session.IsObjectToDelete(referredObject))
+            if(Session.IsObjectToDelete(OwnerObject))
             {
-                Session.Save(referredObject);
+                if(!Session.IsObjectToDelete(referredObject))
+                {
+                    Session.Save(referredObject);
+                }
                 return;
             }
             Session.Save(OwnerObject);
