@@ -133,6 +133,19 @@ namespace Program.Tests
                 conn.Open();
                 Assert.Equal("0", cmd.ExecuteScalar());
             }
+
+            // An old record that cannot be read: the update fails and runs again on the next start.
+            using (UnitOfWork uow = new UnitOfWork())
+            {
+                new Spot_Model(uow) { MessageID = "kapot@spot", Title = "Kapot" }.Save();
+                uow.CommitChanges();
+            }
+            Sql("UPDATE Spot_Model SET Timestamp = 'kapot'");
+            Settings.Default.InstalledVesion = "0.9";
+            Assert.False(Installed.Update());
+            Assert.False(Installed.IsCurrent);
+            Sql("DELETE FROM Spot_Model");
+            Assert.True(Installed.Update());
         }
 
         [Fact]

@@ -97,7 +97,12 @@ namespace uSpotted.Installer
                         {
                         }
 					}
-				}catch{}
+				}catch{
+					// Passed on, so Update reports the failure and the conversion runs again on the
+					// next start. The finally still writes the spots converted so far and deletes
+					// only their old records.
+					throw;
+				}
 				finally{
 					write.CommitChanges();
 					Installed.Status = "Cleaningup rollback data";
