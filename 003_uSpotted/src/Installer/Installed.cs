@@ -59,10 +59,10 @@ namespace uSpotted.Installer
 			// The old records are read and deleted through this unit of work. Those deletions are
 			// committed last, after all new records are written.
 			using (UnitOfWork commit = new UnitOfWork())
+			// The new records go into a separate unit of work, so they can be committed in
+			// batches while the cursor is still open.
+			using (UnitOfWork write = new UnitOfWork())
 			{
-				// The new records go into a separate unit of work, so they can be committed in
-				// batches while the cursor is still open.
-				UnitOfWork write = new UnitOfWork();
 				write.AutoCreateOption = DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema;
 				write.BeginTransaction();
 				try{
