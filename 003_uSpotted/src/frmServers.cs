@@ -27,33 +27,34 @@ namespace uSpotted
             if (headerServer != null)
             {
                 // Host, login and password may be null in saved settings, so they fall back to an
-                // empty string for the text boxes.
+                // empty string for the text boxes. The SSL box comes before the port, as its handler
+                // resets the port.
                 txtHeaderHost.Text = headerServer.Host ?? "";
+                chkHeaderSsl.Checked = headerServer.SSL;
                 txtHeaderPort.Value = headerServer.Port;
                 txtHeaderUser.Text = headerServer.Username ?? "";
                 txtHeaderPass.Text = headerServer.Password ?? "";
                 txtHeaderConnections.Value = headerServer.MaxConnections;
-                chkHeaderSsl.Checked = headerServer.SSL;
             }
 
             if (downloadServer != null)
             {
                 txtDownloadHost.Text = downloadServer.Host ?? "";
+                chkDownloadSsl.Checked = downloadServer.SSL;
                 txtDownloadPort.Value = downloadServer.Port;
                 txtDownloadUser.Text = downloadServer.Username ?? "";
                 txtDownloadPass.Text = downloadServer.Password ?? "";
                 txtDownloadConnections.Value = downloadServer.MaxConnections;
-                chkDownloadSsl.Checked = downloadServer.SSL;
             }
 
             if (uploadServer != null)
             {
                 txtUploadHost.Text = uploadServer.Host ?? "";
+                chkUploadSsl.Checked = uploadServer.SSL;
                 txtUploadPort.Value = uploadServer.Port;
                 txtUploadUser.Text = uploadServer.Username ?? "";
                 txtUploadPass.Text = uploadServer.Password ?? "";
                 txtUploadConnections.Value = uploadServer.MaxConnections;
-                chkUploadSsl.Checked = uploadServer.SSL;
             }
         }
 

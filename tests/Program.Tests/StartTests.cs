@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using SELLEVEL.Nntp;
 using uSpotted;
 using uSpotted.Installer;
 using uSpotted.Models;
@@ -186,6 +187,13 @@ namespace Program.Tests
             {
                 Assert.Equal("127.0.0.1", form.Controls.Find("txtHeaderHost", true).Single().Text);
             }
+            // A custom port beside SSL is shown as saved.
+            Settings.Default.headerServer = new NntpServer { Host = "127.0.0.1", Port = 5563, SSL = true };
+            using (frmServers form = new frmServers())
+            {
+                Assert.Equal(5563m, Get<DevExpress.XtraEditors.SpinEdit>(form, "txtHeaderPort").Value);
+            }
+            Settings.Default.Reload();
         }
 
         [Fact]
