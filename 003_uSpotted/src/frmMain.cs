@@ -386,7 +386,9 @@ namespace uSpotted
                 return;
             }
 
-            Spot_Model_Ex spotRow = FRCO.gridView.GetRow(FRCO.e.FocusedRowHandle) as Spot_Model_Ex;
+            // The grid and its unit of work belong to the UI thread, so the row is read and marked
+            // there.
+            Spot_Model_Ex spotRow = this.Invoke((Func<object>)(() => FRCO.gridView.GetRow(FRCO.e.FocusedRowHandle))) as Spot_Model_Ex;
             if (spotRow == null)
             {
                 return;
@@ -407,8 +409,11 @@ namespace uSpotted
             // set read
             if (spotRow.IsRead == false)
             {
-                spotRow.IsRead = true;
-                spotRow.Save();
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    spotRow.IsRead = true;
+                    spotRow.Save();
+                }));
             }
 
             // track spot view

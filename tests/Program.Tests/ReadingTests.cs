@@ -88,12 +88,16 @@ namespace Program.Tests
         public void P7_FocusingTheLastOfTwoRowsPreviewsItAndMarksItRead(string id, string preview)
         {
             MemoEdit pane = Get<MemoEdit>("txtSpotPreview");
-            Ui(() =>
+            bool markedWhileBusy = Ui(() =>
             {
                 pane.Text = "";
                 view.FocusedRowHandle = Handle("spot1");
                 view.FocusedRowHandle = Handle(id);
+                // The row belongs to this thread: it is not marked while this thread is busy.
+                Thread.Sleep(1000);
+                return ((Spot_Model_Ex)view.GetRow(Handle(id))).IsRead;
             });
+            Assert.False(markedWhileBusy);
             Until(() => Ui(() => pane.Text) != "" && ((Spot_Model_Ex)view.GetRow(Handle(id))).IsRead);
             // The unit of work saver commits the mark (its timer is never enabled; closing commits too).
             Ui(() => Call("timerUnitOfWorkSaver_Tick", null, EventArgs.Empty));
