@@ -325,7 +325,7 @@ namespace uSpotted
                     {
                         ShowCloseButton = DevExpress.Utils.DefaultBoolean.True,
                         Name = "tabPage_" + spotRow.MessageID,
-                        Text = (title.Length > 15) ? spotRow.Title.Substring(0, 13).ToLower() + "..." : spotRow.Title,
+                        Text = (spotRow.Title.Length > 15) ? spotRow.Title.Substring(0, 13).ToLower() + "..." : spotRow.Title,
                         Tooltip = spotRow.Title,
                         Tag = spotXML
                     };
