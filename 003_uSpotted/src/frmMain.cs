@@ -577,6 +577,7 @@ namespace uSpotted
                                 // The outer catch then reports the download as failed.
                                 System.IO.File.Copy(filepath, SaveFileDialog1.FileName);
                             }
+                            SaveFileDialog1.Dispose();
                             break;
                     }
                 }
