@@ -573,9 +573,9 @@ namespace uSpotted
                             DialogResult dlgResult = SaveFileDialog1.ShowDialog();
                             if (dlgResult == DialogResult.OK)
                             {
-                                // File.Copy without overwrite throws if the chosen file exists.
-                                // The outer catch then reports the download as failed.
-                                System.IO.File.Copy(filepath, SaveFileDialog1.FileName);
+                                // The dialog has asked before an existing file is chosen, so the
+                                // copy replaces it.
+                                System.IO.File.Copy(filepath, SaveFileDialog1.FileName, true);
                             }
                             SaveFileDialog1.Dispose();
                             break;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -33,15 +34,23 @@ namespace Program.Tests
         private static string Sample([CallerFilePath] string here = "") =>
             Path.Combine(Path.GetDirectoryName(here), "..", "..", "stubs", "nntp", "sample.nzb");
 
-        /// <summary>Pumps until done, cancelling any dialog the download shows.</summary>
-        private static void Until(Func<bool> done)
+        /// <summary>Pumps until done, cancelling any dialog the download shows, or saving as saveAs and confirming each question.</summary>
+        private static void Until(Func<bool> done, string saveAs = null)
         {
             DateTime end = DateTime.Now.AddSeconds(15);
+            var answered = new HashSet<Form>();
             while (!done() && DateTime.Now < end)
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && (saveAs == null || answered.Add(f))).ToArray())
                 {
-                    dialog.BeginInvoke((MethodInvoker)dialog.Close);
+                    dialog.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        Button[] buttons = dialog.Controls.OfType<Button>().ToArray();
+                        ComboBox name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".nzb"));
+                        if (saveAs == null) dialog.Close();
+                        else if (name != null) { name.Text = saveAs; buttons.Single(b => b.Text == "Save").PerformClick(); }
+                        else buttons.First(b => b.Text == "OK").PerformClick();
+                    }));
                 }
                 Thread.Sleep(50);
             }
@@ -67,6 +76,13 @@ namespace Program.Tests
             Assert.True(SELLEVEL.IO.File.IsNzb(nzb, out long size));
             Assert.Equal(2060345, size);
             Assert.Equal(frmMain.DownloadType.SaveAs, Get<BarButtonItem>("btnDownloadNzb").Tag);
+
+            // Saved as an existing file, with the replace confirmed.
+            string copy = Path.Combine(uSpotted.Program.appFolder, "kopie.nzb");
+            File.WriteAllText(copy, "oud");
+            Ui(() => Get<BarButtonItem>("btnSaveNzb").PerformClick());
+            Until(() => Get<BarEditItem>("progressBar1").Caption == "Ready", copy);
+            Assert.Equal(File.ReadAllBytes(Sample()), File.ReadAllBytes(copy));
         }
 
         [Fact]
