@@ -315,7 +315,7 @@ namespace SplashScreen
         Invoke(setOwner);
         return;
       }
-      SplashForm.Owner = frmParent;
+      this.Owner = frmParent;
     }
     #endregion
 
