@@ -325,7 +325,7 @@ namespace uSpotted
                     {
                         ShowCloseButton = DevExpress.Utils.DefaultBoolean.True,
                         Name = "tabPage_" + spotRow.MessageID,
-                        Text = (title.Length > 15) ? spotRow.Title.Substring(0, 13).ToLower() + "..." : spotRow.Title,
+                        Text = (spotRow.Title.Length > 15) ? spotRow.Title.Substring(0, 13).ToLower() + "..." : spotRow.Title,
                         Tooltip = spotRow.Title,
                         Tag = spotXML
                     };
@@ -386,7 +386,9 @@ namespace uSpotted
                 return;
             }
 
-            Spot_Model_Ex spotRow = FRCO.gridView.GetRow(FRCO.e.FocusedRowHandle) as Spot_Model_Ex;
+            // The grid and its unit of work belong to the UI thread, so the row is read and marked
+            // there.
+            Spot_Model_Ex spotRow = this.Invoke((Func<object>)(() => FRCO.gridView.GetRow(FRCO.e.FocusedRowHandle))) as Spot_Model_Ex;
             if (spotRow == null)
             {
                 return;
@@ -407,8 +409,11 @@ namespace uSpotted
             // set read
             if (spotRow.IsRead == false)
             {
-                spotRow.IsRead = true;
-                spotRow.Save();
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    spotRow.IsRead = true;
+                    spotRow.Save();
+                }));
             }
 
             // track spot view
@@ -568,10 +573,11 @@ namespace uSpotted
                             DialogResult dlgResult = SaveFileDialog1.ShowDialog();
                             if (dlgResult == DialogResult.OK)
                             {
-                                // File.Copy without overwrite throws if the chosen file exists.
-                                // The outer catch then reports the download as failed.
-                                System.IO.File.Copy(filepath, SaveFileDialog1.FileName);
+                                // The dialog has asked before an existing file is chosen, so the
+                                // copy replaces it.
+                                System.IO.File.Copy(filepath, SaveFileDialog1.FileName, true);
                             }
+                            SaveFileDialog1.Dispose();
                             break;
                     }
                 }

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using SELLEVEL.Nntp;
 using uSpotted;
 using uSpotted.Installer;
 using uSpotted.Models;
@@ -133,6 +134,19 @@ namespace Program.Tests
                 conn.Open();
                 Assert.Equal("0", cmd.ExecuteScalar());
             }
+
+            // An old record that cannot be read: the update fails and runs again on the next start.
+            using (UnitOfWork uow = new UnitOfWork())
+            {
+                new Spot_Model(uow) { MessageID = "kapot@spot", Title = "Kapot" }.Save();
+                uow.CommitChanges();
+            }
+            Sql("UPDATE Spot_Model SET Timestamp = 'kapot'");
+            Settings.Default.InstalledVesion = "0.9";
+            Assert.False(Installed.Update());
+            Assert.False(Installed.IsCurrent);
+            Sql("DELETE FROM Spot_Model");
+            Assert.True(Installed.Update());
         }
 
         [Fact]
@@ -173,6 +187,13 @@ namespace Program.Tests
             {
                 Assert.Equal("127.0.0.1", form.Controls.Find("txtHeaderHost", true).Single().Text);
             }
+            // A custom port beside SSL is shown as saved.
+            Settings.Default.headerServer = new NntpServer { Host = "127.0.0.1", Port = 5563, SSL = true };
+            using (frmServers form = new frmServers())
+            {
+                Assert.Equal(5563m, Get<DevExpress.XtraEditors.SpinEdit>(form, "txtHeaderPort").Value);
+            }
+            Settings.Default.Reload();
         }
 
         [Fact]
