@@ -77,7 +77,9 @@ namespace Program.Tests
             Assert.Equal(2060345, size);
             Assert.Equal(frmMain.DownloadType.SaveAs, Get<BarButtonItem>("btnDownloadNzb").Tag);
 
-            // Saved as an existing file, with the replace confirmed.
+            // Saved as an existing file, with the replace confirmed. Mono's dialog opens in the folder
+            // it last used (kept in ~/.mono); one gone since then would not take a typed path.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue")?.Invoke(null, new object[] { "FileDialog", "LastFolder", uSpotted.Program.appFolder });
             string copy = Path.Combine(uSpotted.Program.appFolder, "kopie.nzb");
             File.WriteAllText(copy, "oud");
             Ui(() => Get<BarButtonItem>("btnSaveNzb").PerformClick());
