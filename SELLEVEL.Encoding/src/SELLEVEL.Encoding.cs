@@ -10,11 +10,9 @@ namespace SELLEVEL.Encoding {
 			if (text.Trim().Length==0) {
 				return true;
 			}
-			char[] chars=text.ToCharArray();
-			foreach (char c in chars) {
-				int i=Convert.ToInt32(c);
+			foreach (char c in text) {
 				// Only values above 126 fail, so control characters below 32 still pass.
-				if (i>126) {
+				if (c>126) {
 					return false;
 				}
 			}
