@@ -11,9 +11,9 @@ namespace SELLEVEL.IO {
                 using (MemoryStream ms = new MemoryStream(bytes)) {
                     // The third argument leaves the memory stream open for its own using block to
                     // dispose.
-                    using (DeflateStream f = new DeflateStream(ms, CompressionMode.Decompress, true))
-                    using (StreamReader msr = new StreamReader(f, SELLEVEL.Encoding.Latin.LatinEncoding)) {
-                        return msr.ReadToEnd();
+                    using (DeflateStream deflate = new DeflateStream(ms, CompressionMode.Decompress, true))
+                    using (StreamReader reader = new StreamReader(deflate, SELLEVEL.Encoding.Latin.LatinEncoding)) {
+                        return reader.ReadToEnd();
                     }
                 }
             } catch {
