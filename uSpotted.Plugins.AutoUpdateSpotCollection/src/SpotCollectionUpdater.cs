@@ -30,7 +30,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
             NextUpdateCounterControl.Hint = "Spot-Collection-Updater";
             NextUpdateCounterControl.Caption = "00:00:00";
             NextUpdateCounterControl.Alignment = BarItemLinkAlignment.Right ;
-            NextUpdateCounterControl.ItemClick += RunUpdateOnRequest;
+            NextUpdateCounterControl.ItemClick += ToggleAutoUpdate;
 
             Host.Add_UserControl(NextUpdateCounterControl);
    
@@ -38,7 +38,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         /// <summary>
         /// Toggles auto-refresh and saves the choice, so the next start begins in the same state.
         /// </summary>
-        private void RunUpdateOnRequest(object sender, ItemClickEventArgs e)
+        private void ToggleAutoUpdate(object sender, ItemClickEventArgs e)
         {
             // The timer's running state doubles as the on/off flag.
             var isAutoUpdateActionActiv = !aTimer.Enabled;
