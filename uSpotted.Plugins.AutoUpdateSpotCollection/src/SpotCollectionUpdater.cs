@@ -16,7 +16,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         // Made on the UI thread, whose context runs the caption changes of the timer's ticks.
         private readonly System.Threading.SynchronizationContext UiThreadContext = System.Threading.SynchronizationContext.Current;
 
-        static Timer aTimer = new Timer();
+        static Timer autoUpdateTimer = new Timer();
         static DateTime nextUpdateTime = DateTime.Now;
 
 
@@ -41,9 +41,9 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         private void ToggleAutoUpdate(object sender, ItemClickEventArgs e)
         {
             // The timer's running state doubles as the on/off flag.
-            var isAutoUpdateActionActiv = !aTimer.Enabled;
+            var isAutoUpdateActionActiv = !autoUpdateTimer.Enabled;
             
-            aTimer.Enabled = isAutoUpdateActionActiv;
+            autoUpdateTimer.Enabled = isAutoUpdateActionActiv;
 
 
                 if (isAutoUpdateActionActiv)
@@ -68,11 +68,11 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
 
             SetNextUpdateTime();
 
-            aTimer.Elapsed += OnTimedEvent;
+            autoUpdateTimer.Elapsed += OnTimedEvent;
             // Ticking faster than once a second keeps the seconds display from skipping.
-            aTimer.Interval = 900;
+            autoUpdateTimer.Interval = 900;
             // The initial state comes from the saved setting.
-            aTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
+            autoUpdateTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
         }
 
         private static void SetNextUpdateTime()
@@ -91,7 +91,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
                 return;
 
             // Stopped during the refresh so later ticks cannot start another one.
-            aTimer.Enabled = false;
+            autoUpdateTimer.Enabled = false;
 
             try
             {
@@ -101,7 +101,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
 
             SetNextUpdateTime();
             // A click during the refresh may have switched auto-update off.
-            aTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
+            autoUpdateTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
 
         }
 
