@@ -41,19 +41,19 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         private void ToggleAutoUpdate(object sender, ItemClickEventArgs e)
         {
             // The timer's running state doubles as the on/off flag.
-            var isAutoUpdateActionActiv = !autoUpdateTimer.Enabled;
+            var isAutoUpdateActive = !autoUpdateTimer.Enabled;
             
-            autoUpdateTimer.Enabled = isAutoUpdateActionActiv;
+            autoUpdateTimer.Enabled = isAutoUpdateActive;
 
 
-                if (isAutoUpdateActionActiv)
+                if (isAutoUpdateActive)
                     nextUpdateTime = DateTime.Now;
                 else
                 {
                     NextUpdateCounterControl.Caption = "SCU";
                 }
 
-            Properties.Settings.Default.RunAutoUpdater = isAutoUpdateActionActiv;
+            Properties.Settings.Default.RunAutoUpdater = isAutoUpdateActive;
             Properties.Settings.Default.Save();
         }
 
