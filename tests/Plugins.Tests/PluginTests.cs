@@ -20,7 +20,7 @@ public class PluginTests
         public override void Post(SendOrPostCallback d, object state) => Posted.Add(() => d(state));
     }
 
-    // A1: the plug-in puts its countdown in the status bar; a click turns auto-update off and saves that.
+    // The plug-in puts its countdown in the status bar; a click turns auto-update off and saves that.
     [Fact]
     public void AutoUpdate_counts_down_and_click_switches_it_off()
     {
