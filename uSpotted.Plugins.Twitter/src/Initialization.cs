@@ -22,10 +22,10 @@ namespace uSpotted.Plugins.Twitter
         public void InitializePlugin()
         {
             // An unreachable or malformed feed only skips the check; uncaught here it would end the program.
-            Thread newThread = new Thread(() => { try { CheckForUpdate(); } catch { } });
+            Thread updateCheckThread = new Thread(() => { try { CheckForUpdate(); } catch { } });
             // In the background: closing the program doesn't wait for the check's minute.
-            newThread.IsBackground = true;
-            newThread.Start();
+            updateCheckThread.IsBackground = true;
+            updateCheckThread.Start();
         }
 
         public void CheckForUpdate()
