@@ -41,7 +41,7 @@ public class PluginTests
         Assert.False(AutoUpdate.Properties.Settings.Default.RunAutoUpdater);
     }
 
-    // T1: the feed stand-in (stubs/feed, started by stubs/start-servers.sh) holds a newer, not skipped update.
+    // The feed stand-in (stubs/feed, started by stubs/start-servers.sh) holds a newer, not skipped update.
     [Fact]
     public void Update_feed_is_read_and_holds_a_newer_version()
     {
