@@ -20,7 +20,7 @@ public class PluginTests
         public override void Post(SendOrPostCallback d, object state) => Posted.Add(() => d(state));
     }
 
-    // A1: the plug-in puts its countdown in the status bar; a click turns auto-update off and saves that.
+    // The plug-in puts its countdown in the status bar; a click turns auto-update off and saves that.
     [Fact]
     public void AutoUpdate_counts_down_and_click_switches_it_off()
     {
@@ -41,7 +41,7 @@ public class PluginTests
         Assert.False(AutoUpdate.Properties.Settings.Default.RunAutoUpdater);
     }
 
-    // T1: the feed stand-in (stubs/feed, started by stubs/start-servers.sh) holds a newer, not skipped update.
+    // The feed stand-in (stubs/feed, started by stubs/start-servers.sh) holds a newer, not skipped update.
     [Fact]
     public void Update_feed_is_read_and_holds_a_newer_version()
     {

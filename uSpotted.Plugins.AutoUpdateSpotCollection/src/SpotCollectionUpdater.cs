@@ -16,7 +16,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         // Made on the UI thread, whose context runs the caption changes of the timer's ticks.
         private readonly System.Threading.SynchronizationContext UiThreadContext = System.Threading.SynchronizationContext.Current;
 
-        static Timer aTimer = new Timer();
+        static Timer autoUpdateTimer = new Timer();
         static DateTime nextUpdateTime = DateTime.Now;
 
 
@@ -30,7 +30,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
             NextUpdateCounterControl.Hint = "Spot-Collection-Updater";
             NextUpdateCounterControl.Caption = "00:00:00";
             NextUpdateCounterControl.Alignment = BarItemLinkAlignment.Right ;
-            NextUpdateCounterControl.ItemClick += RunUpdateOnRequest;
+            NextUpdateCounterControl.ItemClick += ToggleAutoUpdate;
 
             Host.Add_UserControl(NextUpdateCounterControl);
    
@@ -38,22 +38,22 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
         /// <summary>
         /// Toggles auto-refresh and saves the choice, so the next start begins in the same state.
         /// </summary>
-        private void RunUpdateOnRequest(object sender, ItemClickEventArgs e)
+        private void ToggleAutoUpdate(object sender, ItemClickEventArgs e)
         {
             // The timer's running state doubles as the on/off flag.
-            var isAutoUpdateActionActiv = !aTimer.Enabled;
+            var isAutoUpdateActive = !autoUpdateTimer.Enabled;
             
-            aTimer.Enabled = isAutoUpdateActionActiv;
+            autoUpdateTimer.Enabled = isAutoUpdateActive;
 
 
-                if (isAutoUpdateActionActiv)
+                if (isAutoUpdateActive)
                     nextUpdateTime = DateTime.Now;
                 else
                 {
                     NextUpdateCounterControl.Caption = "SCU";
                 }
 
-            Properties.Settings.Default.RunAutoUpdater = isAutoUpdateActionActiv;
+            Properties.Settings.Default.RunAutoUpdater = isAutoUpdateActive;
             Properties.Settings.Default.Save();
         }
 
@@ -68,11 +68,11 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
 
             SetNextUpdateTime();
 
-            aTimer.Elapsed += OnTimedEvent;
+            autoUpdateTimer.Elapsed += OnTimedEvent;
             // Ticking faster than once a second keeps the seconds display from skipping.
-            aTimer.Interval = 900;
+            autoUpdateTimer.Interval = 900;
             // The initial state comes from the saved setting.
-            aTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
+            autoUpdateTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
         }
 
         private static void SetNextUpdateTime()
@@ -91,7 +91,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
                 return;
 
             // Stopped during the refresh so later ticks cannot start another one.
-            aTimer.Enabled = false;
+            autoUpdateTimer.Enabled = false;
 
             try
             {
@@ -101,7 +101,7 @@ namespace uSpotted.Plugins.AutoUpdateSpotCollection
 
             SetNextUpdateTime();
             // A click during the refresh may have switched auto-update off.
-            aTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
+            autoUpdateTimer.Enabled = Properties.Settings.Default.RunAutoUpdater;
 
         }
 
