@@ -739,7 +739,7 @@ namespace SELLEVEL.Nntp
 
 					bytes.WriteByte(currByte[0]);
 
-					if (currByte[0] == (byte)'\n') // end of line
+					if (currByte[0] == '\n') // end of line
 						break;
 				}
 
