@@ -399,9 +399,8 @@ namespace SELLEVEL.Nntp
 
 			firstMessage = m_FirstMessage;
 			lastMessage = m_LastMessage;
-			int estimatedMessageCount = m_EstimatedMessageCount;
 
-			return estimatedMessageCount;
+			return m_EstimatedMessageCount;
 		}
 
 		/// <summary>Gets the header of a specifed artice id, but doesnt change the selected article</summary>
