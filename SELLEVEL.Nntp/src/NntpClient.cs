@@ -399,9 +399,8 @@ namespace SELLEVEL.Nntp
 
 			firstMessage = m_FirstMessage;
 			lastMessage = m_LastMessage;
-			int estimatedMessageCount = m_EstimatedMessageCount;
 
-			return estimatedMessageCount;
+			return m_EstimatedMessageCount;
 		}
 
 		/// <summary>Gets the header of a specifed artice id, but doesnt change the selected article</summary>
@@ -739,7 +738,7 @@ namespace SELLEVEL.Nntp
 
 					bytes.WriteByte(currByte[0]);
 
-					if (currByte[0] == (byte)'\n') // end of line
+					if (currByte[0] == '\n') // end of line
 						break;
 				}
 
