@@ -93,9 +93,9 @@ namespace DevExpress.Xpo.DB.Helpers {
 			return row;
 		}
 		public InMemoryComplexRow AddNewRow(int tableIndex, InMemoryRow row) {
-			InMemoryComplexRow comlexRow = this.AddNewRow();
-			comlexRow[tableIndex] = row;
-			return comlexRow;
+			InMemoryComplexRow complexRow = this.AddNewRow();
+			complexRow[tableIndex] = row;
+			return complexRow;
 		}
 		public InMemoryComplexRow AddNewRow(String tableAlias, InMemoryRow row) {
 			// An unknown alias gives -1, which is passed on as the table index.

@@ -47,14 +47,14 @@ namespace DevExpress.Xpo.DB.Helpers {
 			List<InMemoryComplexRow> rows = new List<InMemoryComplexRow>();
 			for(int i = 0; i < resultSet.Count; i++) {
 				InMemoryComplexRow rt = resultSet[i];
-				List<InMemoryComplexRow> finded = null;
+				List<InMemoryComplexRow> found = null;
 				for(int j = 0; j < rightSet.Count; j++) {
 					if(eval.Fit(new InMemoryDataElectorContextSource(rt, rightSet[j]))) {
-						if(finded == null) finded = new List<InMemoryComplexRow>();
-						finded.Add(rightSet[j]);
+						if(found == null) found = new List<InMemoryComplexRow>();
+						found.Add(rightSet[j]);
 					}
 				}
-				if(finded == null) {
+				if(found == null) {
 					if(joinType == JoinType.Inner) {
 						if(removeLength == 0) {
 							removeStart = i;
@@ -76,14 +76,14 @@ namespace DevExpress.Xpo.DB.Helpers {
 					}
 					// Copies are taken from rt before its first match is written into it, so the
 					// copies keep the right-side columns empty.
-					for(int j = finded.Count - 1; j >= 0; j--) {
+					for(int j = found.Count - 1; j >= 0; j--) {
 						if(j == 0) {
-							AddRowToRow(rt, finded[j], leftCount, rightCount);
+							AddRowToRow(rt, found[j], leftCount, rightCount);
 							break;
 						}
 						else {
 							InMemoryComplexRow newRow = new InMemoryComplexRow(rt);
-							AddRowToRow(newRow, finded[j], leftCount, rightCount);
+							AddRowToRow(newRow, found[j], leftCount, rightCount);
 							rows.Add(newRow);
 						}
 					}

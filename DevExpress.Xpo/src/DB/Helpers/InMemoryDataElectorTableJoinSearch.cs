@@ -67,9 +67,9 @@ namespace DevExpress.Xpo.DB.Helpers {
 					}
 					// Candidate rows are only collected here and evaluated later against every
 					// input row, so this loop skips the fit check.
-					foreach(InMemoryRow findedRow in wrapper.Find(keyValues, false)) {
-						if(!addedRows.ContainsKey(findedRow)) {
-							addedRows.Add(findedRow, false);
+					foreach(InMemoryRow foundRow in wrapper.Find(keyValues, false)) {
+						if(!addedRows.ContainsKey(foundRow)) {
+							addedRows.Add(foundRow, false);
 						}
 					}
 				}
@@ -125,13 +125,13 @@ namespace DevExpress.Xpo.DB.Helpers {
 							// so the index lookup runs again for each input row.
 							keyValues[n] = ProcessKey(descriptor, keyArray[n], resultRow);
 						}
-						foreach(InMemoryRow findedRow in wrapper.Find(keyValues, false)) {
-							if(findedRow == null) continue;
-							if(addedRows.ContainsKey(findedRow)) continue;
-							if(eval.Fit(new InMemoryDataElectorContextSource(tableAlias, findedRow, table, resultRow))) {
+						foreach(InMemoryRow foundRow in wrapper.Find(keyValues, false)) {
+							if(foundRow == null) continue;
+							if(addedRows.ContainsKey(foundRow)) continue;
+							if(eval.Fit(new InMemoryDataElectorContextSource(tableAlias, foundRow, table, resultRow))) {
 								if(resultRows == null) resultRows = new List<InMemoryRow>();
-								resultRows.Add(findedRow);
-								addedRows.Add(findedRow, false);
+								resultRows.Add(foundRow);
+								addedRows.Add(foundRow, false);
 
 							}
 						}

@@ -58,12 +58,12 @@ namespace DevExpress.Xpo.DB.Helpers {
 					InMemoryIndexWrapper wrapper = indexList[i];
 					// Index hits are only candidates, and the full criteria is still evaluated on
 					// each one.
-					foreach(InMemoryRow findedRow in wrapper.Find(keyValues, false)) {
-						if(findedRow == null) continue;
-						if(addedRows.ContainsKey(findedRow)) continue;
-						if(eval.Fit(new InMemoryDataElectorContextSource(tableAlias, findedRow, table))) {
-							resultSet.AddNewRow(0, findedRow);
-							addedRows.Add(findedRow, false);
+					foreach(InMemoryRow foundRow in wrapper.Find(keyValues, false)) {
+						if(foundRow == null) continue;
+						if(addedRows.ContainsKey(foundRow)) continue;
+						if(eval.Fit(new InMemoryDataElectorContextSource(tableAlias, foundRow, table))) {
+							resultSet.AddNewRow(0, foundRow);
+							addedRows.Add(foundRow, false);
 						}
 					}
 				}

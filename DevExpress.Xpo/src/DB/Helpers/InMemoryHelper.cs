@@ -124,23 +124,23 @@ namespace DevExpress.Xpo.DB.Helpers {
 			for(int rowIndex = 0; rowIndex < rows.Count; rowIndex++) {
 				InMemoryRow currentRow = rows[rowIndex];
 				if(!returnDeleted && currentRow.State == InMemoryItemState.Deleted) continue;
-				bool isFind = true;
+				bool isFound = true;
 				for(int i = 0; i < columns.Length; i++) {
 					if(values[i] == null) {
 						if(currentRow[columns[i].ColumnIndex] == null) {
 						} else {
-							isFind = false;
+							isFound = false;
 							break;
 						}
 					} else {
 						if(values[i].Equals(currentRow[columns[i].ColumnIndex])) {
 						} else {
-							isFind = false;
+							isFound = false;
 							break;
 						}
 					}
 				}
-				if(isFind) {
+				if(isFound) {
 					result.Add(currentRow);
 					if(findFirst) break;
 				}
