@@ -36,19 +36,19 @@ namespace DevExpress.Xpo {
                 throw new InvalidOperationException("This operation cannot be performed, because the execution thread has no current synchronization context.");
             if (callback == null)
                 throw new ArgumentNullException();
-            SynchronizationContext sContext = SynchronizationContext.Current;
+            SynchronizationContext syncContext = SynchronizationContext.Current;
 
             ManualResetEvent parentSessionLoadComplete = new ManualResetEvent(false);
             ParentAsyncResultInternal parentSessionLoadObjectsResult = new ParentAsyncResultInternal();
             // Each query is rebuilt against the parent session: criteria are translated to refer
             // to parent objects and the collection patcher is cloned into the parent, since the
             // parent cannot evaluate nested-session references.
-            ObjectsQuery[] nqs = new ObjectsQuery[queries.Length];
+            ObjectsQuery[] parentQueries = new ObjectsQuery[queries.Length];
             for (int i = 0; i < queries.Length; i++) {
-                nqs[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
+                parentQueries[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
             }
 
-            Parent.GetObjectsAsync(nqs, delegate(ICollection[] collection, Exception ex) {
+            Parent.GetObjectsAsync(parentQueries, delegate(ICollection[] collection, Exception ex) {
                 parentSessionLoadObjectsResult.Obj = collection;
                 parentSessionLoadObjectsResult.Ex = ex;
                 parentSessionLoadComplete.Set();
@@ -57,7 +57,7 @@ namespace DevExpress.Xpo {
             // The worker waits on the parent's completion event off the caller's thread, then
             // marshals the result back through the captured context, so the callback always runs
             // on the thread that started the load.
-            AsyncExecuteQueue.ExecRequest(new AsyncRequest(sContext, delegate(AsyncRequest ar) {
+            AsyncExecuteQueue.ExecRequest(new AsyncRequest(syncContext, delegate(AsyncRequest ar) {
                 parentSessionLoadComplete.WaitOne();
                 // The event is closed right after the single wait; it is never signalled again
                 // once the parent callback has run.
@@ -161,8 +161,8 @@ namespace DevExpress.Xpo {
                 if (!IsNewObject(o))
                     SessionIdentityMap.UnregisterObject(this, o);
                 map.KickOut(o);
-                IXPInvalidateableObject invo = o as IXPInvalidateableObject;
-                if (invo != null) invo.Invalidate();
+                IXPInvalidateableObject invalidateable = o as IXPInvalidateableObject;
+                if (invalidateable != null) invalidateable.Invalidate();
             }
             // Raised last, after deletions are cleaned up, so loaded handlers see the parent in
             // its final state.
@@ -243,13 +243,13 @@ namespace DevExpress.Xpo {
         public override ICollection GetObjectsToSave(bool includeParent) {
             ICollection collection = GetObjectsToSave();
             if (!includeParent) return collection;
-            ICollection collection2 = Parent.GetObjectsToSave(true);
-            if (collection2.Count == 0) return collection;
-            ObjectSet objectSet = new ObjectSet(collection.Count + collection2.Count);
+            ICollection parentCollection = Parent.GetObjectsToSave(true);
+            if (parentCollection.Count == 0) return collection;
+            ObjectSet objectSet = new ObjectSet(collection.Count + parentCollection.Count);
             foreach (object o in collection) {
                 objectSet.Add(o);
             }
-            foreach (object o in collection2) {
+            foreach (object o in parentCollection) {
                 object nestedO = GetNestedObject(o);
                 objectSet.Add(nestedO);
             }
@@ -258,13 +258,13 @@ namespace DevExpress.Xpo {
         public override ICollection GetObjectsToDelete(bool includeParent) {
             ICollection collection = GetObjectsToDelete();
             if (!includeParent) return collection;
-            ICollection collection2 = Parent.GetObjectsToDelete(true);
-            if (collection2.Count == 0) return collection;
-            ObjectSet objectSet = new ObjectSet(collection.Count + collection2.Count);
+            ICollection parentCollection = Parent.GetObjectsToDelete(true);
+            if (parentCollection.Count == 0) return collection;
+            ObjectSet objectSet = new ObjectSet(collection.Count + parentCollection.Count);
             foreach (object o in collection) {
                 objectSet.Add(o);
             }
-            foreach (object o in collection2) {
+            foreach (object o in parentCollection) {
                 object nestedO = GetNestedObject(o);
                 objectSet.Add(nestedO);
             }

@@ -25,13 +25,13 @@ namespace DevExpress.Xpo.Helpers {
 			if (EvaluatorProperty.GetIsThisProperty(propertyPath.PropertyPath)) {
 				return source;
 			}
-			string[] pathP = propertyPath.PropertyPathTokenized;
+			string[] pathTokens = propertyPath.PropertyPathTokenized;
 			EvaluatorProperty subEP = propertyPath.SubProperty;
 			// Tries ever longer prefixes: for "A.B.C" it checks "A", then "A.B". subEP advances in
 			// step, so when a prefix matches a reference stub, the rest of the path is evaluated
 			// on that stub; a null or non-stub reference gives null.
-			for (int i = 1; i < pathP.Length; i++) {
-				if (stub.ClassInfo.Members.TryGetValue(string.Join(".", pathP, 0, i), out index)) {
+			for (int i = 1; i < pathTokens.Length; i++) {
+				if (stub.ClassInfo.Members.TryGetValue(string.Join(".", pathTokens, 0, i), out index)) {
 					stub = stub.Data[index] as XPObjectStub;
 					if (stub != null) {
 						return XPObjectStub.GetEvaluatorContextDescriptor().GetPropertyValue(stub, subEP);

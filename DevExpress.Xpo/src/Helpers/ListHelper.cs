@@ -69,10 +69,10 @@ namespace DevExpress.Xpo.Helpers
             {
                 if(!Session.IsUnitOfWork && RefProperty.IsAggregated)
                 {
-                    ObjectsQuery lev = BeginLoad(true);
-                    if(lev != null)
+                    ObjectsQuery query = BeginLoad(true);
+                    if(query != null)
                     {
-                        EndLoad(Session.GetObjects(lev));
+                        EndLoad(Session.GetObjects(query));
                     }
                 }
                 else
@@ -492,9 +492,9 @@ namespace DevExpress.Xpo.Helpers
             // newObject is a loaded link. The referred object is read from it, and that referred
             // object is what gets listed.
             XPMemberInfo mi = Session.GetClassInfo(newObject).GetMember(RefProperty.Name);
-            object result = mi.GetValue(newObject);
-            AddIntermediateObject((IntermediateObject)newObject, result);
-            return base.InternalAddObject(result);
+            object referred = mi.GetValue(newObject);
+            AddIntermediateObject((IntermediateObject)newObject, referred);
+            return base.InternalAddObject(referred);
         }
     }
 }

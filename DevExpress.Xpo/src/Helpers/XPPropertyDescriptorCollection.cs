@@ -61,9 +61,9 @@ namespace DevExpress.Xpo.Helpers {
             }
             return pd;
         }
-        public override PropertyDescriptor this[String itemIndex] {
+        public override PropertyDescriptor this[String name] {
             get {
-                return FindCaseSmart(itemIndex);
+                return FindCaseSmart(name);
             }
         }
 

@@ -27,7 +27,7 @@ namespace DevExpress.Xpo.Metadata
         /// Maps each assembly to its result. It is seeded with false before the recursion runs, so
         /// reference cycles terminate.
         /// </summary>
-        private Hashtable list = new Hashtable();
+        private Hashtable scannedAssemblies = new Hashtable();
 
         public DesignTimeReflection(IServiceProvider provider) : base()
         {
@@ -56,10 +56,10 @@ namespace DevExpress.Xpo.Metadata
 
         private bool Init(Assembly assembly)
         {
-            if (list.Contains(assembly))
-                return ((bool)list[assembly]);
+            if (scannedAssemblies.Contains(assembly))
+                return ((bool)scannedAssemblies[assembly]);
 
-            list.Add(assembly, false);
+            scannedAssemblies.Add(assembly, false);
             bool ok = false;
             string xpoAssemblyName = (typeof(IXPSimpleObject)).Assembly.GetName().Name;
             // An assembly counts as relevant when it is the XPO assembly itself or references it
@@ -97,7 +97,7 @@ namespace DevExpress.Xpo.Metadata
                     }
                 }
             }
-            list[assembly] = ok;
+            scannedAssemblies[assembly] = ok;
             return ok;
         }
 
@@ -157,7 +157,7 @@ namespace DevExpress.Xpo.Metadata
                         }
                     }
                     // The per-assembly results are cleared so that the next Init scans again.
-                    list.Clear();
+                    scannedAssemblies.Clear();
                     return;
                 }
 
@@ -178,7 +178,7 @@ namespace DevExpress.Xpo.Metadata
                     {
                         Init(each.GetName());
                     }
-                    list.Clear();
+                    scannedAssemblies.Clear();
 
                 }
             }

@@ -122,9 +122,9 @@ namespace DevExpress.Xpo.DB.Helpers {
 			// A new Random is seeded from the clock, so calls made close together may give the
 			// same order.
 			for(int i = 0; i < this.rows.Count - 1; i++) {
-				int beginIndex = rnd.Next(i, this.rows.Count);
-				InMemoryComplexRow temp = this.rows[beginIndex];
-				this.rows[beginIndex] = this.rows[i];
+				int swapIndex = rnd.Next(i, this.rows.Count);
+				InMemoryComplexRow temp = this.rows[swapIndex];
+				this.rows[swapIndex] = this.rows[i];
 				this.rows[i] = temp;
 			}
 		}

@@ -46,10 +46,10 @@ namespace DevExpress.Xpo.DB.Helpers {
 			int removeStart = 0; int removeLength = 0;
 			List<InMemoryComplexRow> rows = new List<InMemoryComplexRow>();
 			for(int i = 0; i < resultSet.Count; i++) {
-				InMemoryComplexRow rt = resultSet[i];
+				InMemoryComplexRow leftRow = resultSet[i];
 				List<InMemoryComplexRow> found = null;
 				for(int j = 0; j < rightSet.Count; j++) {
-					if(eval.Fit(new InMemoryDataElectorContextSource(rt, rightSet[j]))) {
+					if(eval.Fit(new InMemoryDataElectorContextSource(leftRow, rightSet[j]))) {
 						if(found == null) found = new List<InMemoryComplexRow>();
 						found.Add(rightSet[j]);
 					}
@@ -74,15 +74,15 @@ namespace DevExpress.Xpo.DB.Helpers {
 						}
 						removeLength = 0;
 					}
-					// Copies are taken from rt before its first match is written into it, so the
+					// Copies are taken from leftRow before its first match is written into it, so the
 					// copies keep the right-side columns empty.
 					for(int j = found.Count - 1; j >= 0; j--) {
 						if(j == 0) {
-							AddRowToRow(rt, found[j], leftCount, rightCount);
+							AddRowToRow(leftRow, found[j], leftCount, rightCount);
 							break;
 						}
 						else {
-							InMemoryComplexRow newRow = new InMemoryComplexRow(rt);
+							InMemoryComplexRow newRow = new InMemoryComplexRow(leftRow);
 							AddRowToRow(newRow, found[j], leftCount, rightCount);
 							rows.Add(newRow);
 						}

@@ -46,14 +46,14 @@ namespace DevExpress.Xpo.DB.Helpers {
 		static String GetName(InMemoryColumn[] columns) {
 			StringBuilder s = new StringBuilder();
 			s.Append("Idx");
-			List<String> l = new List<string>();
+			List<String> names = new List<string>();
 			for(int i = 0; i < columns.Length; i++) {
-				l.Add(columns[i].Name);
+				names.Add(columns[i].Name);
 			}
-			l.Sort();
-			for(int i = 0; i < l.Count; i++) {
+			names.Sort();
+			for(int i = 0; i < names.Count; i++) {
 				s.Append("_");
-				s.Append(l[i]);
+				s.Append(names[i]);
 			}
 			return s.ToString();
 		}
