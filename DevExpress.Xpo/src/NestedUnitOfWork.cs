@@ -45,7 +45,7 @@ namespace DevExpress.Xpo {
             // parent cannot evaluate nested-session references.
             ObjectsQuery[] parentQueries = new ObjectsQuery[queries.Length];
             for (int i = 0; i < queries.Length; i++) {
-                parentQueries[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
+                parentQueries[i] = new ObjectsQuery(queries[i].ClassInfo, Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
             }
 
             Parent.GetObjectsAsync(parentQueries, delegate(ICollection[] collection, Exception ex) {
@@ -78,8 +78,7 @@ namespace DevExpress.Xpo {
                             } catch (Exception) { }
                         }
                     }, null, true);
-                } catch (Exception ce) {
-                    Exception ex = ce;
+                } catch (Exception ex) {
                     try {
                         AsyncExecuteQueue.Invoke(ar.SyncContext, delegate(Object obj) {
                             try {
@@ -103,7 +102,7 @@ namespace DevExpress.Xpo {
         public override ICollection[] GetObjects(ObjectsQuery[] queries) {
             ObjectsQuery[] newQueries = new ObjectsQuery[queries.Length];
             for (int i = 0; i < queries.Length; i++) {
-                newQueries[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
+                newQueries[i] = new ObjectsQuery(queries[i].ClassInfo, Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
             }
             ICollection[] parentCollection = Parent.GetObjects(newQueries);
             return new NestedLoader(this).GetNestedObjects(parentCollection);
@@ -145,10 +144,9 @@ namespace DevExpress.Xpo {
                 for (int i = 0; i < objToSave.Count; i++) {
                     savedObjects.Add(CommitObject(objToSave[i]));
                 }
-                Parent.Save((ICollection)savedObjects);
+                Parent.Save(savedObjects);
                 for (int i = 0; i < objToDelete.Count; i++) {
-                    object o = objToDelete[i];
-                    CommitDeletedObject(o);
+                    CommitDeletedObject(objToDelete[i]);
                 }
             } finally {
                 SessionStateStack.Leave(Parent, SessionState.ReceivingObjectsFromNestedUow);
@@ -250,8 +248,7 @@ namespace DevExpress.Xpo {
                 objectSet.Add(o);
             }
             foreach (object o in parentCollection) {
-                object nestedO = GetNestedObject(o);
-                objectSet.Add(nestedO);
+                objectSet.Add(GetNestedObject(o));
             }
             return objectSet;
         }
@@ -265,8 +262,7 @@ namespace DevExpress.Xpo {
                 objectSet.Add(o);
             }
             foreach (object o in parentCollection) {
-                object nestedO = GetNestedObject(o);
-                objectSet.Add(nestedO);
+                objectSet.Add(GetNestedObject(o));
             }
             return objectSet;
         }

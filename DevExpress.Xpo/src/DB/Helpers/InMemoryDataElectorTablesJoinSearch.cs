@@ -131,8 +131,7 @@ namespace DevExpress.Xpo.DB.Helpers {
 					IndexFinderItem[] keyArray = keys.Result[i];
 					object[] keyValues = new object[keyArray.Length];
 					for(int n = 0; n < keyArray.Length; n++) {
-						IndexFinderItem item = keyArray[n];
-						keyValues[n] = item.Value;
+						keyValues[n] = keyArray[n].Value;
 					}
 					foreach(InMemoryRow row in indexList[i].Find(keyValues, false)) {
 						if(!addedRows.ContainsKey(row)) {
@@ -196,8 +195,7 @@ namespace DevExpress.Xpo.DB.Helpers {
 			if(queryOperandDetectedLeft) {
 				IEnumerable<InMemoryRow> rows = GetRows(keysRight, indexListRight, tableRight);
 				foreach(InMemoryRow rightRow in rows) {
-					ProcessRow handler = null;
-					GetRows(keysLeft, indexListLeft, tableLeft, descriptor, new InMemoryDataElectorContextSource(tableRightAlias, rightRow, tableRight), handler = delegate(InMemoryRow leftRow) {
+					GetRows(keysLeft, indexListLeft, tableLeft, descriptor, new InMemoryDataElectorContextSource(tableRightAlias, rightRow, tableRight), delegate(InMemoryRow leftRow) {
 						AddRow(eval, resultSet, tableLeftIndex, tableRightIndex, leftRow, rightRow);
 					});
 				}
@@ -205,8 +203,7 @@ namespace DevExpress.Xpo.DB.Helpers {
 			else if(queryOperandDetectedRight) {
 				IEnumerable<InMemoryRow> rows = GetRows(keysLeft, indexListLeft, tableLeft);
 				foreach(InMemoryRow leftRow in rows) {
-					ProcessRow handler = null;
-					GetRows(keysRight, indexListRight, tableRight, descriptor, new InMemoryDataElectorContextSource(tableLeftAlias, leftRow, tableLeft), handler = delegate(InMemoryRow rightRow) {
+					GetRows(keysRight, indexListRight, tableRight, descriptor, new InMemoryDataElectorContextSource(tableLeftAlias, leftRow, tableLeft), delegate(InMemoryRow rightRow) {
 						// The table indexes are passed in swapped order together with the swapped
 						// rows, so each row still lands in its own table's column.
 						AddRow(eval, resultSet, tableRightIndex, tableLeftIndex, rightRow, leftRow);
