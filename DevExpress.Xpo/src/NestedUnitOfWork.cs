@@ -36,19 +36,19 @@ namespace DevExpress.Xpo {
                 throw new InvalidOperationException("This operation cannot be performed, because the execution thread has no current synchronization context.");
             if (callback == null)
                 throw new ArgumentNullException();
-            SynchronizationContext sContext = SynchronizationContext.Current;
+            SynchronizationContext syncContext = SynchronizationContext.Current;
 
             ManualResetEvent parentSessionLoadComplete = new ManualResetEvent(false);
             ParentAsyncResultInternal parentSessionLoadObjectsResult = new ParentAsyncResultInternal();
             // Each query is rebuilt against the parent session: criteria are translated to refer
             // to parent objects and the collection patcher is cloned into the parent, since the
             // parent cannot evaluate nested-session references.
-            ObjectsQuery[] nqs = new ObjectsQuery[queries.Length];
+            ObjectsQuery[] parentQueries = new ObjectsQuery[queries.Length];
             for (int i = 0; i < queries.Length; i++) {
-                nqs[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
+                parentQueries[i] = new ObjectsQuery(queries[i].ClassInfo, Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
             }
 
-            Parent.GetObjectsAsync(nqs, delegate(ICollection[] collection, Exception ex) {
+            Parent.GetObjectsAsync(parentQueries, delegate(ICollection[] collection, Exception ex) {
                 parentSessionLoadObjectsResult.Obj = collection;
                 parentSessionLoadObjectsResult.Ex = ex;
                 parentSessionLoadComplete.Set();
@@ -57,7 +57,7 @@ namespace DevExpress.Xpo {
             // The worker waits on the parent's completion event off the caller's thread, then
             // marshals the result back through the captured context, so the callback always runs
             // on the thread that started the load.
-            AsyncExecuteQueue.ExecRequest(new AsyncRequest(sContext, delegate(AsyncRequest ar) {
+            AsyncExecuteQueue.ExecRequest(new AsyncRequest(syncContext, delegate(AsyncRequest ar) {
                 parentSessionLoadComplete.WaitOne();
                 // The event is closed right after the single wait; it is never signalled again
                 // once the parent callback has run.
@@ -78,8 +78,7 @@ namespace DevExpress.Xpo {
                             } catch (Exception) { }
                         }
                     }, null, true);
-                } catch (Exception ce) {
-                    Exception ex = ce;
+                } catch (Exception ex) {
                     try {
                         AsyncExecuteQueue.Invoke(ar.SyncContext, delegate(Object obj) {
                             try {
@@ -103,7 +102,7 @@ namespace DevExpress.Xpo {
         public override ICollection[] GetObjects(ObjectsQuery[] queries) {
             ObjectsQuery[] newQueries = new ObjectsQuery[queries.Length];
             for (int i = 0; i < queries.Length; i++) {
-                newQueries[i] = new ObjectsQuery(queries[i].ClassInfo, (CriteriaOperator)Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
+                newQueries[i] = new ObjectsQuery(queries[i].ClassInfo, Helpers.ParentCriteriaGenerator.GetNestedCriteria(this, queries[i].Criteria), queries[i].Sorting, queries[i].SkipSelectedRecords, queries[i].TopSelectedRecords, CollectionCriteriaPatcher.CloneToAnotherSession(queries[i].CollectionCriteriaPatcher, Parent), queries[i].Force);
             }
             ICollection[] parentCollection = Parent.GetObjects(newQueries);
             return new NestedLoader(this).GetNestedObjects(parentCollection);
@@ -145,10 +144,9 @@ namespace DevExpress.Xpo {
                 for (int i = 0; i < objToSave.Count; i++) {
                     savedObjects.Add(CommitObject(objToSave[i]));
                 }
-                Parent.Save((ICollection)savedObjects);
+                Parent.Save(savedObjects);
                 for (int i = 0; i < objToDelete.Count; i++) {
-                    object o = objToDelete[i];
-                    CommitDeletedObject(o);
+                    CommitDeletedObject(objToDelete[i]);
                 }
             } finally {
                 SessionStateStack.Leave(Parent, SessionState.ReceivingObjectsFromNestedUow);
@@ -161,8 +159,8 @@ namespace DevExpress.Xpo {
                 if (!IsNewObject(o))
                     SessionIdentityMap.UnregisterObject(this, o);
                 map.KickOut(o);
-                IXPInvalidateableObject invo = o as IXPInvalidateableObject;
-                if (invo != null) invo.Invalidate();
+                IXPInvalidateableObject invalidateable = o as IXPInvalidateableObject;
+                if (invalidateable != null) invalidateable.Invalidate();
             }
             // Raised last, after deletions are cleaned up, so loaded handlers see the parent in
             // its final state.
@@ -243,30 +241,28 @@ namespace DevExpress.Xpo {
         public override ICollection GetObjectsToSave(bool includeParent) {
             ICollection collection = GetObjectsToSave();
             if (!includeParent) return collection;
-            ICollection collection2 = Parent.GetObjectsToSave(true);
-            if (collection2.Count == 0) return collection;
-            ObjectSet objectSet = new ObjectSet(collection.Count + collection2.Count);
+            ICollection parentCollection = Parent.GetObjectsToSave(true);
+            if (parentCollection.Count == 0) return collection;
+            ObjectSet objectSet = new ObjectSet(collection.Count + parentCollection.Count);
             foreach (object o in collection) {
                 objectSet.Add(o);
             }
-            foreach (object o in collection2) {
-                object nestedO = GetNestedObject(o);
-                objectSet.Add(nestedO);
+            foreach (object o in parentCollection) {
+                objectSet.Add(GetNestedObject(o));
             }
             return objectSet;
         }
         public override ICollection GetObjectsToDelete(bool includeParent) {
             ICollection collection = GetObjectsToDelete();
             if (!includeParent) return collection;
-            ICollection collection2 = Parent.GetObjectsToDelete(true);
-            if (collection2.Count == 0) return collection;
-            ObjectSet objectSet = new ObjectSet(collection.Count + collection2.Count);
+            ICollection parentCollection = Parent.GetObjectsToDelete(true);
+            if (parentCollection.Count == 0) return collection;
+            ObjectSet objectSet = new ObjectSet(collection.Count + parentCollection.Count);
             foreach (object o in collection) {
                 objectSet.Add(o);
             }
-            foreach (object o in collection2) {
-                object nestedO = GetNestedObject(o);
-                objectSet.Add(nestedO);
+            foreach (object o in parentCollection) {
+                objectSet.Add(GetNestedObject(o));
             }
             return objectSet;
         }

@@ -93,9 +93,9 @@ namespace DevExpress.Xpo.DB.Helpers {
 			return row;
 		}
 		public InMemoryComplexRow AddNewRow(int tableIndex, InMemoryRow row) {
-			InMemoryComplexRow comlexRow = this.AddNewRow();
-			comlexRow[tableIndex] = row;
-			return comlexRow;
+			InMemoryComplexRow complexRow = this.AddNewRow();
+			complexRow[tableIndex] = row;
+			return complexRow;
 		}
 		public InMemoryComplexRow AddNewRow(String tableAlias, InMemoryRow row) {
 			// An unknown alias gives -1, which is passed on as the table index.
@@ -122,9 +122,9 @@ namespace DevExpress.Xpo.DB.Helpers {
 			// A new Random is seeded from the clock, so calls made close together may give the
 			// same order.
 			for(int i = 0; i < this.rows.Count - 1; i++) {
-				int beginIndex = rnd.Next(i, this.rows.Count);
-				InMemoryComplexRow temp = this.rows[beginIndex];
-				this.rows[beginIndex] = this.rows[i];
+				int swapIndex = rnd.Next(i, this.rows.Count);
+				InMemoryComplexRow temp = this.rows[swapIndex];
+				this.rows[swapIndex] = this.rows[i];
 				this.rows[i] = temp;
 			}
 		}
