@@ -33,7 +33,7 @@ namespace uSpotted
     {
 		/// <summary>
 		/// Creates every control before any BeginInit or SuspendLayout call, and sets properties
-		/// only after. The later InitializeComponentPart calls configure these same fields, so they
+		/// only after. The Initialize calls at its end configure these same fields, so they
 		/// must run afterwards, in order.
 		/// </summary>
 		private void InitializeComponent()
@@ -601,14 +601,14 @@ this.repositoryItemProgressBar1.AppearanceDisabled.GradientMode = System.Drawing
 			this.barSubItem1.MenuAppearance.MenuCaption.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Default;
 			this.barSubItem1.MenuAppearance.MenuCaption.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Default;
 			this.barSubItem1.MenuAppearance.SideStrip.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
-            this.InitializeComponentPart8();
-            this.InitializeComponentPart9();
+            this.InitializeDownloadMenuAndFilterPopup();
+            this.InitializeFilterButtonsAndRibbonPage();
+            this.InitializeRepositoryItemsAndNavBar();
+            this.InitializeNavBarItemsAndFilterTree();
+            this.InitializeSpotGrid();
+            this.InitializeSpotGridColumns();
+            this.InitializeSplitPanelsAndTabs();
+            this.InitializeMenuTimersAndForm();
         }
     }
 }

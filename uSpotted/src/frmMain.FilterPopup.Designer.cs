@@ -22,7 +22,7 @@ namespace uSpotted
     
     public partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private void InitializeComponentPart2()
+        private void InitializeDownloadMenuAndFilterPopup()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();

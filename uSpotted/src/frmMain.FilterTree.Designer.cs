@@ -2,7 +2,7 @@ namespace uSpotted
 {
 	partial class frmMain
 	{
-		private void InitializeComponentPart5()
+		private void InitializeNavBarItemsAndFilterTree()
 		{
 			this.navBarItem1.AppearanceHotTracked.TextOptions.VAlignment = ((DevExpress.Utils.VertAlignment)(((DevExpress.Utils.VertAlignment)(((DevExpress.Utils.VertAlignment)(DevExpress.Utils.VertAlignment.Default))))));
 			this.navBarItem1.AppearanceHotTracked.TextOptions.WordWrap = ((DevExpress.Utils.WordWrap)(((DevExpress.Utils.WordWrap)(((DevExpress.Utils.WordWrap)(DevExpress.Utils.WordWrap.Default))))));

@@ -2,7 +2,7 @@ namespace uSpotted
 {
     partial class frmMain
     {
-        private void InitializeComponentPart9()
+        private void InitializeMenuTimersAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.txtSpotPreview.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Default;

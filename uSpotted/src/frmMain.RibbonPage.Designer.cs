@@ -5,7 +5,7 @@ namespace uSpotted
 {
     public partial class frmMain
     {
-        private void InitializeComponentPart3()
+        private void InitializeFilterButtonsAndRibbonPage()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject15 = new DevExpress.Utils.SerializableAppearanceObject();

@@ -30,7 +30,7 @@ namespace uSpotted
         /// Lays out the nav bar beside the tabs, and the grid above the preview. Panel visibility
         /// binds both ways to user settings; Panel1 keeps its size when the window resizes.
         /// </summary>
-        private void InitializeComponentPart8()
+        private void InitializeSplitPanelsAndTabs()
         {
             var resources = new ComponentResourceManager(typeof (frmMain));
             bandedGridView1.Appearance.Row.TextOptions.HotkeyPrefix = DevExpress.Utils.HKeyPrefix.Default;

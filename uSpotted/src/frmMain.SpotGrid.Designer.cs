@@ -4,7 +4,7 @@ namespace uSpotted
 {
     partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private void InitializeComponentPart6()
+        private void InitializeSpotGrid()
         {
             DevExpress.XtraGrid.StyleFormatCondition styleFormatCondition1 = new DevExpress.XtraGrid.StyleFormatCondition();
             this.navBarItem5.Name = "navBarItem5";

@@ -14,7 +14,7 @@ namespace uSpotted
 {
 	public partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm
 	{
-		private void InitializeComponentPart7()
+		private void InitializeSpotGridColumns()
 		{
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(frmMain));
 			DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
