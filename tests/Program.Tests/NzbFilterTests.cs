@@ -94,7 +94,7 @@ namespace Program.Tests
             Ui(() =>
             {
                 view.ActiveFilterString = "[Starred] > 0";
-                Call("btnAddFilter_DownChanged", null, null);
+                Call("btnAddFilter_ItemClick", null, null);
                 Get<DevExpress.XtraEditors.TextEdit>("txtFilterName").Text = "Sterren";
                 Get<DevExpress.XtraEditors.ImageComboBoxEdit>("cmbFilterIcon").SelectedIndex = 2;
                 Call("btnSaveFilter_Click", null, EventArgs.Empty);

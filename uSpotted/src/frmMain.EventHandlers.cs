@@ -358,7 +358,7 @@ namespace uSpotted
         }
         
 
-        private void navBarGroup3_CalcGroupClientHeight(object sender, DevExpress.XtraNavBar.NavBarCalcGroupClientHeightEventArgs e)
+        private void navBarGroupQuickFilters_CalcGroupClientHeight(object sender, DevExpress.XtraNavBar.NavBarCalcGroupClientHeightEventArgs e)
         {
             DevExpress.XtraNavBar.ViewInfo.NavBarViewInfo viewInfo = GetViewInfo(navBarControl1);
 

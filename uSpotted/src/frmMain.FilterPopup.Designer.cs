@@ -235,7 +235,7 @@ namespace uSpotted
             superToolTip2.Items.Add(toolTipItem2);
             this.btnAddFilter.SuperTip = superToolTip2;
             this.btnAddFilter.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.btnAddFilter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddFilter_DownChanged);
+            this.btnAddFilter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddFilter_ItemClick);
             // 
             // popupControlContainer1
             // 

@@ -457,7 +457,7 @@ namespace uSpotted
 			this.navBarGroupQuickFilters.GroupClientHeight = 100;
 			this.navBarGroupQuickFilters.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.ControlContainer;
 			this.navBarGroupQuickFilters.Name = "navBarGroupQuickFilters";
-			this.navBarGroupQuickFilters.CalcGroupClientHeight += new DevExpress.XtraNavBar.NavBarCalcGroupClientHeightEventHandler(this.navBarGroup3_CalcGroupClientHeight);
+			this.navBarGroupQuickFilters.CalcGroupClientHeight += new DevExpress.XtraNavBar.NavBarCalcGroupClientHeightEventHandler(this.navBarGroupQuickFilters_CalcGroupClientHeight);
 			// 
 			// navBarFoldersUnread
 			// 

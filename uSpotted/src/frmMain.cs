@@ -155,7 +155,7 @@ namespace uSpotted
             }
         }
 
-        private void frmMain2_Shown(object sender, EventArgs e)
+        private void frmMain_Shown(object sender, EventArgs e)
         {
             LoadControlStates();
             
@@ -171,7 +171,7 @@ namespace uSpotted
             this.TopMost = false;
         }
 
-        private void frmMain2_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // track shutdown
             try
@@ -628,7 +628,7 @@ namespace uSpotted
             gridView1.ActiveFilterString = e.Node.GetValue("Filter").ToString();
         }
 
-       private void btnAddFilter_DownChanged(object sender, ItemClickEventArgs e)
+       private void btnAddFilter_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Prefilled with the grid's current filter every time.
             txtFilterString.Text = gridView1.ActiveFilterString;
