@@ -61,7 +61,7 @@ namespace uSpotted
         /// <summary>
         /// Cancel closes without touching Settings, so edits made in the form are discarded.
         /// </summary>
-        private void bntCancel_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -111,7 +111,7 @@ namespace uSpotted
         /// <summary>
         /// This handler serves all three SSL boxes; the sender decides which port field is reset.
         /// </summary>
-        private void chkHeaderSsl_CheckedChanged(object sender, EventArgs e)
+        private void chkSsl_CheckedChanged(object sender, EventArgs e)
         {
             var s = sender as CheckEdit;
             var isChecked = s.Checked;

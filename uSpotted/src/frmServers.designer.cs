@@ -97,7 +97,7 @@ namespace uSpotted
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "Annuleren";
             this.btnCancel.ToolTipIconType = DevExpress.Utils.ToolTipIconType.WindLogo;
-            this.btnCancel.Click += new System.EventHandler(this.bntCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnAccept
             // 
@@ -262,7 +262,7 @@ namespace uSpotted
             this.chkHeaderSsl.Size = new System.Drawing.Size(16, 18);
             this.chkHeaderSsl.TabIndex = 4;
             this.chkHeaderSsl.ToolTipIconType = DevExpress.Utils.ToolTipIconType.WindLogo;
-            this.chkHeaderSsl.CheckedChanged += new System.EventHandler(this.chkHeaderSsl_CheckedChanged);
+            this.chkHeaderSsl.CheckedChanged += new System.EventHandler(this.chkSsl_CheckedChanged);
             // 
             // txtHeaderConnections
             // 
@@ -712,7 +712,7 @@ namespace uSpotted
             this.chkDownloadSsl.Size = new System.Drawing.Size(16, 18);
             this.chkDownloadSsl.TabIndex = 4;
             this.chkDownloadSsl.ToolTipIconType = DevExpress.Utils.ToolTipIconType.WindLogo;
-            this.chkDownloadSsl.CheckedChanged += new System.EventHandler(this.chkHeaderSsl_CheckedChanged);
+            this.chkDownloadSsl.CheckedChanged += new System.EventHandler(this.chkSsl_CheckedChanged);
             // 
             // txtDownloadConnections
             // 
@@ -1150,7 +1150,7 @@ namespace uSpotted
             this.chkUploadSsl.Size = new System.Drawing.Size(16, 18);
             this.chkUploadSsl.TabIndex = 4;
             this.chkUploadSsl.ToolTipIconType = DevExpress.Utils.ToolTipIconType.WindLogo;
-            this.chkUploadSsl.CheckedChanged += new System.EventHandler(this.chkHeaderSsl_CheckedChanged);
+            this.chkUploadSsl.CheckedChanged += new System.EventHandler(this.chkSsl_CheckedChanged);
             // 
             // txtUploadConnections
             // 
