@@ -416,7 +416,7 @@ namespace uSpotted
             const int baseProgress = 100;
             // The result is a percentage, so 25 of 200 gives 12.5. With count 0 the double
             // division gives infinity, or NaN when current is also 0, and no exception is thrown.
-            ms_percentage = ((double)baseProgress / (double)count) * (double)current;
+            ms_percentage = ((double)baseProgress / count) * current;
         }
 
         public static void SetStatus(string newStatus, params object[] args)

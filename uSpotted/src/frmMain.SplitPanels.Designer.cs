@@ -134,8 +134,8 @@ namespace uSpotted
             bandedGridView1.AppearancePrint.Row.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Default;
             bandedGridView1.AppearancePrint.Row.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Default;
             bandedGridView1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Default;
-            bandedGridView1.DetailTabHeaderLocation = ((DevExpress.XtraTab.TabHeaderLocation) (2));
-            bandedGridView1.FocusRectStyle = ((DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle) (2));
+            bandedGridView1.DetailTabHeaderLocation = DevExpress.XtraTab.TabHeaderLocation.Bottom;
+            bandedGridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
             bandedGridView1.GridControl = gridControl1;
             bandedGridView1.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleIfExpanded;
             bandedGridView1.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Auto;
@@ -151,7 +151,7 @@ namespace uSpotted
             bandedGridView1.OptionsView.HeaderFilterButtonShowMode = DevExpress.XtraEditors.Controls.FilterButtonShowMode.Default;
             bandedGridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
             bandedGridView1.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Default;
-            bandedGridView1.ShowButtonMode = ((DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum) (3));
+            bandedGridView1.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowForFocusedCell;
             bandedGridView1.VertScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Auto;
             barButtonItem4.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Default;
             barButtonItem4.Appearance.Options.UseImage = true;
@@ -298,13 +298,13 @@ namespace uSpotted
             xtraTabControl1.HeaderAutoFill = DevExpress.Utils.DefaultBoolean.Default;
             xtraTabControl1.HeaderButtons = ((DevExpress.XtraTab.TabButtons) ((((DevExpress.XtraTab.TabButtons.Prev | DevExpress.XtraTab.TabButtons.Next) | DevExpress.XtraTab.TabButtons.Close) | DevExpress.XtraTab.TabButtons.Default)));
             xtraTabControl1.HeaderButtonsShowMode = DevExpress.XtraTab.TabButtonShowMode.Default;
-            xtraTabControl1.HeaderLocation = ((DevExpress.XtraTab.TabHeaderLocation) (2));
+            xtraTabControl1.HeaderLocation = DevExpress.XtraTab.TabHeaderLocation.Bottom;
             xtraTabControl1.HeaderOrientation = DevExpress.XtraTab.TabOrientation.Default;
             xtraTabControl1.Location = new Point(0, 0);
             xtraTabControl1.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Skin;
             xtraTabControl1.MultiLine = DevExpress.Utils.DefaultBoolean.Default;
             xtraTabControl1.Name = "xtraTabControl1";
-            xtraTabControl1.PageImagePosition = ((DevExpress.XtraTab.TabPageImagePosition) (0));
+            xtraTabControl1.PageImagePosition = DevExpress.XtraTab.TabPageImagePosition.Near;
             xtraTabControl1.SelectedTabPage = xtraTabPage1;
             xtraTabControl1.ShowHeaderFocus = DevExpress.Utils.DefaultBoolean.Default;
             xtraTabControl1.ShowTabHeader = DevExpress.Utils.DefaultBoolean.True;
@@ -350,7 +350,7 @@ namespace uSpotted
             xtraTabPage1.ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
             xtraTabPage1.Size = new Size(594, 304);
             xtraTabPage1.Text = "spot overzicht";
-            xtraTabPage1.TooltipIconType = ((DevExpress.Utils.ToolTipIconType) (9));
+            xtraTabPage1.TooltipIconType = DevExpress.Utils.ToolTipIconType.WindLogo;
             splitControlSpotOverview.Appearance.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             splitControlSpotOverview.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Default;
             splitControlSpotOverview.Appearance.TextOptions.HotkeyPrefix = DevExpress.Utils.HKeyPrefix.Default;

@@ -18,7 +18,6 @@ namespace uSpotted
 		{
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(frmMain));
 			DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
-			DevExpress.XtraEditors.Controls.EditorButton[] repositoryItemImageComboBoxStarredVisualColumn_Buttons17;
 
 			this.colTitle.AppearanceHeader.TextOptions.Trimming = DevExpress.Utils.Trimming.Default;
 			this.colTitle.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Default;
@@ -303,9 +302,8 @@ namespace uSpotted
 			serializableAppearanceObject3.TextOptions.Trimming = DevExpress.Utils.Trimming.Default;
 			serializableAppearanceObject3.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Default;
 			serializableAppearanceObject3.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Default;
-			repositoryItemImageComboBoxStarredVisualColumn_Buttons17 = new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None),
-			serializableAppearanceObject3, "", null, null, true) };
-			this.repositoryItemImageComboBoxStarredVisualColumn.Buttons.AddRange(repositoryItemImageComboBoxStarredVisualColumn_Buttons17);
+			this.repositoryItemImageComboBoxStarredVisualColumn.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None),
+			serializableAppearanceObject3, "", null, null, true) });
 			this.repositoryItemImageComboBoxStarredVisualColumn.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
 			this.repositoryItemImageComboBoxStarredVisualColumn.EditValueChangedFiringMode = DevExpress.XtraEditors.Controls.EditValueChangedFiringMode.Default;
 			this.repositoryItemImageComboBoxStarredVisualColumn.ExportMode = DevExpress.XtraEditors.Repository.ExportMode.Default;

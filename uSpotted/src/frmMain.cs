@@ -224,7 +224,7 @@ namespace uSpotted
         public void reportProgress(string message, int current, int count)
         {
             // For example, current 3 of count 12 gives 100/12*3 = 25 percent.
-            reportProgress(String.Format("{0} [{1}/{2}]", message, current, count), (double)((100d / count) * current));
+            reportProgress(String.Format("{0} [{1}/{2}]", message, current, count), (100d / count) * current);
         }
 
         static string ms_sStatus = null;
@@ -244,7 +244,7 @@ namespace uSpotted
 
             // At 100 or above the value drops to 0, which hides the bar and sets the caption to
             // "Ready"; the next timer tick shows the bar again with "Ready".
-            double value = (percentage < 100) ? (double)percentage : 0;
+            double value = (percentage < 100) ? percentage : 0;
             string caption = (percentage < 100) ? message : "Ready";            
             DevExpress.XtraBars.BarItemVisibility visible = (value > 0) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
             ms_sStatus = caption;
