@@ -334,17 +334,17 @@ namespace uSpotted
                     browser.SetText(title, spotXML.SelectSingleNode("Spotnet/Posting/Description").InnerText);
                     browser.SetImg(spotXML.SelectSingleNode("Spotnet/Posting/Image").InnerText);
 
-                    var catz = Categories.GetInstance();
+                    var categories = Categories.GetInstance();
                     // The posting's category number (1-4) is the key GetCatDescription takes.
-                    browser.AddProperty("Categorie", catz.GetCatDescription(int.Parse(spotXML.SelectSingleNode("Spotnet/Posting/Category").ChildNodes[0].InnerText)));
+                    browser.AddProperty("Categorie", categories.GetCatDescription(int.Parse(spotXML.SelectSingleNode("Spotnet/Posting/Category").ChildNodes[0].InnerText)));
 
                     XmlNodeList subNodes = spotXML.SelectNodes("Spotnet/Posting/Category/Sub");
                     foreach (XmlNode node in subNodes)
                     {
                         // Each Sub entry becomes one property. Its Cat and Key name the row, and
                         // Cat, Key and Value give its text.
-                        var tagcodez = new NNTP.SpotCategories.TagCode(node.InnerText);
-                        browser.AddProperty(catz.GetSubCatDescription(tagcodez.Cat, tagcodez.Key), catz.GetTagDescription(tagcodez.Cat, tagcodez.Key, tagcodez.Value));
+                        var tagCode = new NNTP.SpotCategories.TagCode(node.InnerText);
+                        browser.AddProperty(categories.GetSubCatDescription(tagCode.Cat, tagCode.Key), categories.GetTagDescription(tagCode.Cat, tagCode.Key, tagCode.Value));
                     }
                     // Called after all properties have been added.
                     browser.Render();

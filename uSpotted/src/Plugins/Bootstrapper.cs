@@ -45,8 +45,8 @@ namespace uSpotted.Plugins
             catalog.Catalogs.Add(new AssemblyCatalog(Assembly.GetExecutingAssembly()));
             catalog.Catalogs.Add(new DirectoryCatalog(PluginFolder));
 
-            var _container = new CompositionContainer(catalog);
-            _container.ComposeParts(_instance);
+            var container = new CompositionContainer(catalog);
+            container.ComposeParts(_instance);
 
             _instance.InitializePlugins();
         }
