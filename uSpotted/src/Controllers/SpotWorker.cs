@@ -193,10 +193,10 @@ namespace uSpotted.Controllers {
                             @Timestamp, @Cat, @SubCat, @Genre, @TagCodes, @FileSize)";
 
 					// Nu stoppen we sommige titels in colommen om ze later eenvoudig weer uit te lezen
-					SQLiteParameter sq_title = new SQLiteParameter("@SpotID");
+					SQLiteParameter sq_spotid = new SQLiteParameter("@SpotID");
+					cmd.Parameters.Add(sq_spotid);
+					SQLiteParameter sq_title = new SQLiteParameter("@Title");
 					cmd.Parameters.Add(sq_title);
-					SQLiteParameter sq_desc = new SQLiteParameter("@Title");
-					cmd.Parameters.Add(sq_desc);
 					SQLiteParameter sq_artid = new SQLiteParameter("@ArticleID");
 					cmd.Parameters.Add(sq_artid);
 					SQLiteParameter sq_msgid = new SQLiteParameter("@MessageID");
@@ -221,8 +221,8 @@ namespace uSpotted.Controllers {
 					Categories categories = Categories.GetInstance();
 
 					foreach (Spot spot in spotlist) {
-						sq_title.Value = spot.ID;
-						sq_desc.Value = spot.Title;
+						sq_spotid.Value = spot.ID;
+						sq_title.Value = spot.Title;
 						sq_artid.Value = spot.ArticleID;
 						sq_msgid.Value = spot.MessageID;
 						sq_poster.Value = spot.Poster;
@@ -282,7 +282,7 @@ namespace uSpotted.Controllers {
 				}
 
 				using (NntpClient client = new NntpClient()) {
-					client.OnDownloadHeader += client_OnDownLoadHeader;
+					client.OnDownloadHeader += client_OnDownloadHeader;
 					client.OnDownloadHeadersSucceeded += client_OnDownloadHeaderSucceeded;
 
 					client.Connect(Properties.Settings.Default.headerServer);
@@ -299,7 +299,7 @@ namespace uSpotted.Controllers {
 
 					client.OnDownloadHeadersSucceeded -= client_OnDownloadHeaderSucceeded;
 
-					client.OnDownloadHeader -= client_OnDownLoadHeader;
+					client.OnDownloadHeader -= client_OnDownloadHeader;
 				}
 
 			}
@@ -314,7 +314,7 @@ namespace uSpotted.Controllers {
 			}
 		}
 
-		void client_OnDownLoadHeader(object sender, ArticleHeader header) {
+		void client_OnDownloadHeader(object sender, ArticleHeader header) {
 			_downloaded++;
 
 			AddSpot(header);
