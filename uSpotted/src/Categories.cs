@@ -592,7 +592,7 @@ namespace uSpotted
                 result = haystack.Where(a => a.Value.EqualsIC(needle)).Select(p => p.Key).FirstOrDefault();
             }
 
-            return int.Parse(result.ToString());
+            return result;
         }
 
         public string GetTagDescription(int cat, char tag, int key)

@@ -79,7 +79,7 @@ namespace uSpotted.Installer
                             Spot_Model_Ex spotx = new Spot_Model_Ex(write);
                             // If copying throws, the old record is not deleted and the loop moves
                             // on.
-                            Installed.UpgradeSpot(spot, ref spotx);
+                            Installed.UpgradeSpot(spot, spotx);
                             spot.Delete();
                             Count++;
                             Total_Count++;
@@ -111,7 +111,7 @@ namespace uSpotted.Installer
 			}
 		}
 
-		private static void UpgradeSpot(Spot_Model sm, ref Spot_Model_Ex smx){
+		private static void UpgradeSpot(Spot_Model sm, Spot_Model_Ex smx){
 			smx.ArticleID = sm.ArticleID;
 			smx.FileSize = sm.FileSize;
 			smx.MessageID = sm.MessageID;
