@@ -41,7 +41,7 @@ namespace uSpotted
             popupControlContainer1.HidePopup();
         }
 
-        #region navBar1-groups
+        #region Autofilter and settings
 
         private void btnShowAutofilter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) 
            => gridView1.OptionsView.ShowAutoFilterRow = this.btnShowAutofilter.Down;
