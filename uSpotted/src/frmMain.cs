@@ -155,7 +155,7 @@ namespace uSpotted
             }
         }
 
-        private void frmMain2_Shown(object sender, EventArgs e)
+        private void frmMain_Shown(object sender, EventArgs e)
         {
             LoadControlStates();
             
@@ -171,7 +171,7 @@ namespace uSpotted
             this.TopMost = false;
         }
 
-        private void frmMain2_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // track shutdown
             try
@@ -224,7 +224,7 @@ namespace uSpotted
         public void reportProgress(string message, int current, int count)
         {
             // For example, current 3 of count 12 gives 100/12*3 = 25 percent.
-            reportProgress(String.Format("{0} [{1}/{2}]", message, current, count), (double)((100d / count) * current));
+            reportProgress(String.Format("{0} [{1}/{2}]", message, current, count), (100d / count) * current);
         }
 
         static string ms_sStatus = null;
@@ -244,7 +244,7 @@ namespace uSpotted
 
             // At 100 or above the value drops to 0, which hides the bar and sets the caption to
             // "Ready"; the next timer tick shows the bar again with "Ready".
-            double value = (percentage < 100) ? (double)percentage : 0;
+            double value = (percentage < 100) ? percentage : 0;
             string caption = (percentage < 100) ? message : "Ready";            
             DevExpress.XtraBars.BarItemVisibility visible = (value > 0) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
             ms_sStatus = caption;
@@ -334,17 +334,17 @@ namespace uSpotted
                     browser.SetText(title, spotXML.SelectSingleNode("Spotnet/Posting/Description").InnerText);
                     browser.SetImg(spotXML.SelectSingleNode("Spotnet/Posting/Image").InnerText);
 
-                    var catz = Categories.GetInstance();
+                    var categories = Categories.GetInstance();
                     // The posting's category number (1-4) is the key GetCatDescription takes.
-                    browser.AddProperty("Categorie", catz.GetCatDescription(int.Parse(spotXML.SelectSingleNode("Spotnet/Posting/Category").ChildNodes[0].InnerText)));
+                    browser.AddProperty("Categorie", categories.GetCatDescription(int.Parse(spotXML.SelectSingleNode("Spotnet/Posting/Category").ChildNodes[0].InnerText)));
 
                     XmlNodeList subNodes = spotXML.SelectNodes("Spotnet/Posting/Category/Sub");
                     foreach (XmlNode node in subNodes)
                     {
                         // Each Sub entry becomes one property. Its Cat and Key name the row, and
                         // Cat, Key and Value give its text.
-                        var tagcodez = new NNTP.SpotCategories.TagCode(node.InnerText);
-                        browser.AddProperty(catz.GetSubCatDescription(tagcodez.Cat, tagcodez.Key), catz.GetTagDescription(tagcodez.Cat, tagcodez.Key, tagcodez.Value));
+                        var tagCode = new NNTP.SpotCategories.TagCode(node.InnerText);
+                        browser.AddProperty(categories.GetSubCatDescription(tagCode.Cat, tagCode.Key), categories.GetTagDescription(tagCode.Cat, tagCode.Key, tagCode.Value));
                     }
                     // Called after all properties have been added.
                     browser.Render();
@@ -628,7 +628,7 @@ namespace uSpotted
             gridView1.ActiveFilterString = e.Node.GetValue("Filter").ToString();
         }
 
-       private void btnAddFilter_DownChanged(object sender, ItemClickEventArgs e)
+       private void btnAddFilter_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Prefilled with the grid's current filter every time.
             txtFilterString.Text = gridView1.ActiveFilterString;

@@ -41,7 +41,7 @@ namespace uSpotted
             popupControlContainer1.HidePopup();
         }
 
-        #region navBar1-groups
+        #region Autofilter and settings
 
         private void btnShowAutofilter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) 
            => gridView1.OptionsView.ShowAutoFilterRow = this.btnShowAutofilter.Down;
@@ -358,7 +358,7 @@ namespace uSpotted
         }
         
 
-        private void navBarGroup3_CalcGroupClientHeight(object sender, DevExpress.XtraNavBar.NavBarCalcGroupClientHeightEventArgs e)
+        private void navBarGroupQuickFilters_CalcGroupClientHeight(object sender, DevExpress.XtraNavBar.NavBarCalcGroupClientHeightEventArgs e)
         {
             DevExpress.XtraNavBar.ViewInfo.NavBarViewInfo viewInfo = GetViewInfo(navBarControl1);
 
@@ -416,7 +416,7 @@ namespace uSpotted
             const int baseProgress = 100;
             // The result is a percentage, so 25 of 200 gives 12.5. With count 0 the double
             // division gives infinity, or NaN when current is also 0, and no exception is thrown.
-            ms_percentage = ((double)baseProgress / (double)count) * (double)current;
+            ms_percentage = ((double)baseProgress / count) * current;
         }
 
         public static void SetStatus(string newStatus, params object[] args)
